@@ -210,10 +210,10 @@ namespace MiveRio
                 }
                 foreach (string f in System.IO.Directory.GetFiles(source_dir))
                 {
-                    // path_el keeps the leading backslash. For example, "C:\d\a.txt" gives
+                    // path_el keeps the leading separator ('/' under Mono). For example, "C:\d\a.txt" gives
                     // "\a.txt" and nameFile "a.txt", and the destination path gets a doubled
                     // separator.
-                    string path_el = f.Substring(f.LastIndexOf('\\'), f.Length - f.LastIndexOf('\\'));
+                    string path_el = f.Substring(f.LastIndexOfAny(new char[] { '\\', '/' }), f.Length - f.LastIndexOfAny(new char[] { '\\', '/' }));
                     if (source_dir != _path)
                     {
                         // Below the top level every file is copied, overwriting existing ones.

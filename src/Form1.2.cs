@@ -201,7 +201,7 @@ namespace MiveRio
                 // it locked while the image is in use.
                 string MyPathFlag = path + "\\" + FileNameFlag[toolStripComboBox_Lenguage_1.SelectedIndex];
 
-                this.toolStripMenuItem_Lenguage_1.Image = Image.FromFile(MyPathFlag);
+                this.toolStripMenuItem_Lenguage_1.Image = Image.FromStream(File.OpenRead(MyPathFlag));
                 // The combo position doubles as the language index.
                 ChoiceLenguage(toolStripComboBox_Lenguage_1.SelectedIndex);
             
@@ -217,7 +217,7 @@ namespace MiveRio
             {
                 string MyPathFlag = path + "\\" + FileNameFlag[index];
 
-                this.toolStripMenuItem_Lenguage_1.Image = Image.FromFile(MyPathFlag);
+                this.toolStripMenuItem_Lenguage_1.Image = Image.FromStream(File.OpenRead(MyPathFlag));
                 ChoiceLenguage(index);
             }
 

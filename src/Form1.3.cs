@@ -40,12 +40,12 @@ namespace MiveRio
                 }
                 // Disposing the source image releases the lock Image.FromFile holds on the file.
                 // The image is re-saved as JPEG whatever its original format.
-                Image Img1 = Image.FromFile(strName);
-                Img1.Save(strTmpName, System.Drawing.Imaging.ImageFormat.Jpeg);
+                Image Img1 = Image.FromStream(File.OpenRead(strName));
+                using (FileStream fs = File.Create(strTmpName)) Img1.Save(fs, System.Drawing.Imaging.ImageFormat.Jpeg);
                 Graphics gr;
                 Img1.Dispose();
                 Img1 = null;
-                Image tmp1 = Image.FromFile(strTmpName);
+                Image tmp1 = Image.FromStream(File.OpenRead(strTmpName));
                 // The Bitmap copy does not depend on tmp1, so tmp1 can be disposed and the
                 // temporary file deleted while the copy stays in pictureBox1 and ImagePPKP.
                 Bitmap newBitmap1 = new Bitmap(tmp1);
@@ -94,7 +94,7 @@ namespace MiveRio
                 // from imageList1 is shown.
                 if (File.Exists(sdir))
                 {
-                    Plan[0] = System.Drawing.Image.FromFile(sdir);
+                    Plan[0] = System.Drawing.Image.FromStream(File.OpenRead(sdir));
                     panelConteiner.BackgroundImage = Plan[0];
                 }
                 else

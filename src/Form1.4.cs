@@ -30,7 +30,7 @@ namespace MiveRio
             Zstvk.Show();
             System.Windows.Forms.Application.DoEvents();
             //Чтение кода событий из файла (ContactID.txt)
-            string[] arraypath = fn.Split(new char[] { '\\' });
+            string[] arraypath = fn.Split(new char[] { '\\', '/' });
             int arraypathLength = arraypath.Length - 1;
             string mydir = string.Join("\\", arraypath, 0, arraypathLength);
             string myDirContactID = pathProg + "\\" + fileNameCodeContactID;
@@ -428,11 +428,11 @@ namespace MiveRio
                 }
                 if (bdel) System.IO.File.Delete(fn_tmp);
                 // "image" here is the imagepath you wished it to save at
-                Image myImg1 = Image.FromFile(fn);
-                myImg1.Save(fn_tmp, ImageFormat.Jpeg);
+                Image myImg1 = Image.FromStream(File.OpenRead(fn));
+                using (FileStream fs = File.Create(fn_tmp)) myImg1.Save(fs, ImageFormat.Jpeg);
                 myImg1.Dispose();
                 myImg1 = null;
-                Image myImg2 = Image.FromFile(fn_tmp);
+                Image myImg2 = Image.FromStream(File.OpenRead(fn_tmp));
                 Bitmap MyBitmap = new Bitmap(myImg2);
                 Graphics graphics = pictureBox1.CreateGraphics();
                 graphics.DrawImage(myImg2, 0, 0);
@@ -689,8 +689,8 @@ namespace MiveRio
             // Создание рабочей папки и запись проекта в системную папку
             WriteProjectToSystemFolder(MyPathImage);
             // Запись локальной копии файла CodeContactID в папку с проектом и системную папку.
-            string[] arraypath = fn.Split(new char[] { '\\' });
-            string[] arraythis = MyPathImage.Split(new char[] { '\\' });
+            string[] arraypath = fn.Split(new char[] { '\\', '/' });
+            string[] arraythis = MyPathImage.Split(new char[] { '\\', '/' });
             int arraypathLength = arraypath.Length - 1;
             string mydir = string.Join("\\", arraypath, 0, arraypathLength);
             string thisdir = string.Join("\\", arraythis, 0, arraypathLength);
@@ -746,19 +746,19 @@ namespace MiveRio
             switch (MySplitImage[1].ToLower())
             {
                 case "jpg":
-                    Img.Save(str, ImageFormat.Jpeg);
+                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Jpeg);
                     break;
                 case "png":
-                    Img.Save(str, ImageFormat.Png);
+                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Png);
                     break;
                 case "bmp":
-                    Img.Save(str, ImageFormat.Bmp);
+                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Bmp);
                     break;
                 case "gif":
-                    Img.Save(str, ImageFormat.Gif);
+                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Gif);
                     break;
                 case "tiff":
-                    Img.Save(str, ImageFormat.Tiff);
+                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Tiff);
                     break;
             }
         }
@@ -786,7 +786,7 @@ namespace MiveRio
             string myProjectLast = pathProg + "\\" + MyProjectLast;
             if (myProjectLast != project_Name)
             {
-                MyFolderImage = System.IO.Path.GetFileNameWithoutExtension(MyProjectLast);
+                string MyFolderImage = System.IO.Path.GetFileNameWithoutExtension(MyProjectLast);
                 string folderImageP = pathProg + "\\" + MyFolderImage;
                 if (System.IO.File.Exists(myProjectLast))
                 {

@@ -584,7 +584,7 @@ namespace MiveRio
             {
                 // передача кванита в сом порт
                 this.textSend = this.strACK;
-                this.CallBackMyDataPcn.callbackEventHandler.Invoke(this.FormationParamPort(true, false));
+                CallBackMyDataPcn.callbackEventHandler.Invoke(this.FormationParamPort(true, false));
                 this.recivefromcom = false;
             }
             else
@@ -962,7 +962,7 @@ namespace MiveRio
             if (this.recivefromcom)
             {
                 // передача кванита в сом порт
-                this.CallBackMyDataPcn.callbackEventHandler.Invoke(this.FormationParamPort(true, false));
+                CallBackMyDataPcn.callbackEventHandler.Invoke(this.FormationParamPort(true, false));
                 this.recivefromcom = false;
             }
             else

@@ -669,7 +669,7 @@ namespace MiveRio
                                 //цвет кнопки запуска процесса мониторинга
                                 toolStripMenuItemMonitoring.BackColor = Color.Yellow;
                                 string s = path + "\\" + "_Play.PNG";
-                                toolStripButtonPlayStop.Image = Image.FromFile(s);
+                                toolStripButtonPlayStop.Image = Image.FromStream(System.IO.File.OpenRead(s));
                                 //прекратить мониторинг
                                 StopMonitoring();
                                 string stext = FindDictionaryString(s2, Language);
@@ -689,7 +689,7 @@ namespace MiveRio
                     
                     toolStripMenuItemMonitoring.BackColor = Color.Lime;
                     string s = path + "\\" + "_Pause.PNG";
-                    toolStripButtonPlayStop.Image = Image.FromFile(s);
+                    toolStripButtonPlayStop.Image = Image.FromStream(System.IO.File.OpenRead(s));
                     //скрытие кнопок
                     HideTool();
                     //формирование плана
@@ -756,7 +756,7 @@ namespace MiveRio
             LimitsLocation_ppkp(false);
             //вывод пиктограммы кнопки
             s = path + "\\" + "_Play.PNG";
-            toolStripButtonPlayStop.Image = Image.FromFile(s);
+            toolStripButtonPlayStop.Image = Image.FromStream(System.IO.File.OpenRead(s));
         }
 
         //скрыть кнопки вспомогательные 

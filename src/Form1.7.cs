@@ -837,7 +837,7 @@ namespace MiveRio
             if (toolStripComboBox_Lenguage_1.SelectedIndex >= 0 && toolStripComboBox_Lenguage_1.SelectedIndex < toolStripComboBox_Lenguage_1.Items.Count)
             {
                 String FullPathFlag = path + "\\" + FileNameFlag[toolStripComboBox_Lenguage_1.SelectedIndex];
-                toolStripMenuItem_Lenguage_1.Image = System.Drawing.Image.FromFile(FullPathFlag);
+                toolStripMenuItem_Lenguage_1.Image = System.Drawing.Image.FromStream(File.OpenRead(FullPathFlag));
                 ChoiceLenguage(toolStripComboBox_Lenguage_1.SelectedIndex);
             }
         }

@@ -153,7 +153,7 @@ namespace MiveRio
 				}
 				if (flag3)
 				{
-					this.CallBackMyAllarmJornalState.callbackEventHandlerAllarmJornalState(false);
+					CallBackMyAllarmJornalState.callbackEventHandlerAllarmJornalState(false);
 				}
 			}
 			Application.DoEvents();
@@ -161,7 +161,7 @@ namespace MiveRio
 		private void toolStripMenuItem_Objects_Click(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string password = "";
 			// With FullAccess set, the dialog is skipped entirely. Otherwise a cancelled dialog
@@ -214,7 +214,7 @@ namespace MiveRio
 					});
 					i++;
 				}
-				Form1.ViewTableObjectsForm viewTableObjectsForm = new Form1.ViewTableObjectsForm(array, this.Dictionary);
+				ViewTableObjectsForm viewTableObjectsForm = new ViewTableObjectsForm(array, this.Dictionary);
 				viewTableObjectsForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewTableObjectsForm._pathObjects = this.pathObjects;
 				viewTableObjectsForm.Show();
@@ -232,7 +232,7 @@ namespace MiveRio
 		private void toolStripMenuItem_Codes_Click(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string password = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -241,7 +241,7 @@ namespace MiveRio
 			}
 			if (this.FullAccess || this.Password == password)
 			{
-				Form1.ViewTableCodeForm viewTableCodeForm = new Form1.ViewTableCodeForm(this.CodeContactID, this.Dictionary);
+				ViewTableCodeForm viewTableCodeForm = new ViewTableCodeForm(this.CodeContactID, this.Dictionary);
 				viewTableCodeForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewTableCodeForm._fileNameAlarmType = this.fileNameCodeContactID;
 				viewTableCodeForm._pathPcn = this.path;
@@ -260,7 +260,7 @@ namespace MiveRio
 		private void toolStripMenuItem_TypeObjects_Click_1(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string password = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -269,7 +269,7 @@ namespace MiveRio
 			}
 			if (this.FullAccess || this.Password == password)
 			{
-				Form1.ViewTableTypeObjectsForm viewTableTypeObjectsForm = new Form1.ViewTableTypeObjectsForm(this.TypeObjects, this.TypeObjectsUsers, this.Dictionary);
+				ViewTableTypeObjectsForm viewTableTypeObjectsForm = new ViewTableTypeObjectsForm(this.TypeObjects, this.TypeObjectsUsers, this.Dictionary);
 				viewTableTypeObjectsForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewTableTypeObjectsForm._fileNameTypeObjects = this.fileNameTypeObjects;
 				viewTableTypeObjectsForm._fileNameTypeObjectsUsers = this.fileNameTypeObjectsUsers;
@@ -289,7 +289,7 @@ namespace MiveRio
 		private void toolStripMenuItem_AddressBook_Click(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string text = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -298,7 +298,7 @@ namespace MiveRio
 			}
 			if (this.FullAccess || this.Password == text)
 			{
-				Form1.ViewTableReferenceObjectsForm viewTableReferenceObjectsForm = new Form1.ViewTableReferenceObjectsForm(this.TypeObjects, this.AddressBook, this.Dictionary);
+				ViewTableReferenceObjectsForm viewTableReferenceObjectsForm = new ViewTableReferenceObjectsForm(this.TypeObjects, this.AddressBook, this.Dictionary);
 				viewTableReferenceObjectsForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewTableReferenceObjectsForm._fileNameAddressBook = this.fileNameAddressBook;
 				viewTableReferenceObjectsForm._fileNameTypeObjects = this.fileNameTypeObjects;
@@ -318,7 +318,7 @@ namespace MiveRio
 		private void ToolStripMenuItem_FindPort_Click(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string text = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -327,7 +327,7 @@ namespace MiveRio
 			}
 			if (this.FullAccess || this.Password == text)
 			{
-				Form1.ViewPortsForm viewPortsForm = new Form1.ViewPortsForm(this.Dictionary);
+				ViewPortsForm viewPortsForm = new ViewPortsForm(this.Dictionary);
 				viewPortsForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewPortsForm._IPAdrress = this.textBox_IP.Text;
 				viewPortsForm._TCPPort = this.textBox_PortTCP.Text;
@@ -435,7 +435,7 @@ namespace MiveRio
 		private void ToolStripMenuItem_Arhive_Click(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string password = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -465,7 +465,7 @@ namespace MiveRio
 					array[i] = this.shmdet[num].ObjectNumber + "|" + this.shmdet[num].ObjectName;
 					i++;
 				}
-				Form1.ViewTableArchiveForm viewTableArchiveForm = new Form1.ViewTableArchiveForm(this.Dictionary, this.CodeContactID, array);
+				ViewTableArchiveForm viewTableArchiveForm = new ViewTableArchiveForm(this.Dictionary, this.CodeContactID, array);
 				viewTableArchiveForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewTableArchiveForm._pathPcnLog = this.pathPcnLog;
 				viewTableArchiveForm._pathPcn = this.path;
@@ -487,7 +487,7 @@ namespace MiveRio
 			if (e.Button == MouseButtons.Right)
 			{
 				int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-				Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+				PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 				passwordForm._il = selectedIndex;
 				string password = "";
 				if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -543,7 +543,7 @@ namespace MiveRio
 			if (e.Button == MouseButtons.Right)
 			{
 				int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-				Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+				PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 				passwordForm._il = selectedIndex;
 				string password = "";
 				if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -597,7 +597,7 @@ namespace MiveRio
 			if (e.Button == MouseButtons.Right)
 			{
 				int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-				Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+				PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 				passwordForm._il = selectedIndex;
 				string password = "";
 				if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -650,7 +650,7 @@ namespace MiveRio
 			if (e.Button == MouseButtons.Right)
 			{
 				int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-				Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+				PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 				passwordForm._il = selectedIndex;
 				string password = "";
 				if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -743,7 +743,7 @@ namespace MiveRio
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 			if (this.DevelopMode)
 			{
-				Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+				PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 				passwordForm._il = selectedIndex;
 				string password = "";
 				if (passwordForm.ShowDialog() == DialogResult.OK)
@@ -866,7 +866,7 @@ namespace MiveRio
 		private void toolStripMenuItem_Backup_Click(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string password = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -875,7 +875,7 @@ namespace MiveRio
 			}
 			if (this.FullAccess || this.Password == password)
 			{
-				Form1.BackupForm backupForm = new Form1.BackupForm(this.Dictionary);
+				BackupForm backupForm = new BackupForm(this.Dictionary);
 				backupForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				// The form receives only folder and file names. What is copied is decided inside
 				// BackupForm.
@@ -902,7 +902,7 @@ namespace MiveRio
 		private void toolStripMenuItem_Renewal_Click(object sender, System.EventArgs e)
 		{
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-			Form1.PasswordForm passwordForm = new Form1.PasswordForm(4, this.Dictionary);
+			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
 			string password = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
@@ -911,7 +911,7 @@ namespace MiveRio
 			}
 			if (this.FullAccess || this.Password == password)
 			{
-				Form1.RestoreForm restoreForm = new Form1.RestoreForm(this.Dictionary);
+				RestoreForm restoreForm = new RestoreForm(this.Dictionary);
 				restoreForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				// Besides the data file names, the restore form gets every working folder name, so
 				// adding a new folder means passing it here as well.

@@ -19,7 +19,7 @@ namespace MiveRio
 	    protected delegate void UpdateClientsDisplayDelegate();
 	    protected delegate void UpdateReceiveDisplayDelegate( int clientcount, String message );
 
-        private static int MaxRowsTables = 10000;
+        private int MaxRowsTables = 10000;
         private static int CountTextBox = 10000;
 
         private void toolStripMenuItem_ObjectRepair_Click(object sender, EventArgs e)

@@ -258,7 +258,7 @@ namespace MiveRio
             // The flag image comes from the program folder (path), not pathImage. Image.FromFile
             // throws if the file is missing and keeps the file locked while the image is alive.
             string fnimage = path + "\\" + FileNameFlag[indexlanguage];
-            toolStripMenuItem_Lenguage_1.Image = Image.FromFile(fnimage);
+            toolStripMenuItem_Lenguage_1.Image = Image.FromStream(File.OpenRead(fnimage));
             ChoiceLenguage(indexlanguage);
 
             // чтение конфигурации линий связи
@@ -341,7 +341,7 @@ namespace MiveRio
             string wind_dir = "";
             bool created = true;
 
-            System.Reflection.Assembly AM = System.Reflection.Assembly.GetEntryAssembly();
+            System.Reflection.Assembly AM = System.Reflection.Assembly.GetExecutingAssembly();
             // The base folder is the folder of the started executable, not the current directory.
             baseDir = System.IO.Path.GetDirectoryName(AM.Location);
             path = baseDir;

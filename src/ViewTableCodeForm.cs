@@ -32,7 +32,7 @@ namespace MiveRio
             this.Dictionary = Dictionary;
             this.CodeContactID = CodeContactID;
             InitializeComponent();
-            Assembly currentAssem = Assembly.GetEntryAssembly();
+            Assembly currentAssem = Assembly.GetExecutingAssembly();
             baseDir = Path.GetDirectoryName(currentAssem.Location);
             path = baseDir;
             if (!Directory.Exists(path))
@@ -585,8 +585,9 @@ namespace MiveRio
                     DateTime dt = DateTime.Now;
                     // The file name without folder or extension becomes the backup name. For
                     // example, "C:\Data\AlarmType.dat" splits into "C", "Data", "AlarmType",
-                    // "dat", and index Length-2 gives "AlarmType".
-                    string[] pName = fn.Split(new char[] { '\\', '.' });
+                    // "dat", and index Length-2 gives "AlarmType". '/' is split too: a file
+                    // dialog's name uses it under Mono.
+                    string[] pName = fn.Split(new char[] { '\\', '/', '.' });
                     string tName = pName[pName.Length - 2];
                     // At most one backup per day is kept in _pathData. A backup from earlier the
                     // same day is deleted before the current file is moved over it.

@@ -14,6 +14,12 @@ namespace MiveRio
         private ProgressBar progressBar1;
         public string[] Dictionary;
         public int _il;
+        /// <summary>
+        /// Dictionary keys of the caption and the label. When set (DownloadProgectsForm), Load
+        /// uses them in place of the AccessibleDescription keys.
+        /// </summary>
+        public string NameForm;
+        public string NameText;
         private Label label1;
 
         protected override void Dispose(bool disposing)
@@ -102,8 +108,8 @@ namespace MiveRio
         /// </summary>
         private void WriteProgectsForm_Load(object sender, EventArgs e)
         {
-            Text = FindDictionaryString(AccessibleDescription, _il);
-            label1.Text = FindDictionaryString(label1.AccessibleDescription, _il);
+            Text = FindDictionaryString(NameForm ?? AccessibleDescription, _il);
+            label1.Text = FindDictionaryString(NameText ?? label1.AccessibleDescription, _il);
             progressBar1.Value = 0;
             progressBar1.Maximum = ProgressMax;
         }

@@ -376,7 +376,7 @@ namespace MiveRio
                 string para = (string)(_TypePPKP+ "|" + ObjectNumber+ "|"  + TaskTimePeriodic.ToString() + "|"  + ObjectName + "|"  +
                             ObjectAddress + "|"  + ObjectFone1 + "|" + ObjectFone2 + "|" +TypeObject + "|"  + ObjectClass + "|"  + ObjectNote + "|"  +
                             ObjectReserve + "|" + Width.ToString() + "|" + Height.ToString() + "|" + ObjectFone1SendSMS.ToString() + "|" + ObjectFone2SendSMS.ToString() + "|"+ObjectProtocol.ToString());
-                PropertiesPPKPForm1 formPropert = new PropertiesPPKPForm1(TypePPKP, ObjectNumberPPKP, ImagePPKP, Protocols, TypeObjects, ClassObjects, AddressBook, Dictionary);
+                PropertiesPPKPForm formPropert = new PropertiesPPKPForm(TypePPKP, ObjectNumberPPKP, ImagePPKP, Protocols, TypeObjects, ClassObjects, AddressBook, Dictionary);
                 formPropert._il = _il;
                 formPropert.paramObject = para;
                 if (formPropert.ShowDialog() == DialogResult.OK)
