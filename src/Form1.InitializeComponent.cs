@@ -373,6 +373,7 @@ namespace MiveRio
             this.toolStripComboBox_Lenguage_1.Name = "toolStripComboBox_Lenguage_1";
             this.toolStripComboBox_Lenguage_1.Size = new System.Drawing.Size(100, 23);
             this.toolStripComboBox_Lenguage_1.Click += new System.EventHandler(this.toolStripComboBox_Lenguage_1_Click);
+            this.toolStripComboBox_Lenguage_1.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox_Lenguage_1_Click);
             // 
             // My_toolStrip
             // 

@@ -32,15 +32,12 @@ namespace MiveRio.Tests
                 var flagItem = Get<ToolStripMenuItem>(form, "toolStripMenuItem_Lenguage_1");
                 Image flag = flagItem.Image;
                 combo.SelectedIndex = 1;
-                combo.PerformClick();
                 Assert.Equal("Файл", Get<ToolStripMenuItem>(form, "File_toolStripMenuItem").Text);
                 Assert.Equal("Оператор", Get<ToolStripStatusLabel>(form, "toolStripStatusLabel_Operator").Text);
                 Assert.NotSame(flag, flagItem.Image);
                 combo.SelectedIndex = 2;
-                combo.PerformClick();
                 Assert.Equal("Адміністрування", Get<ToolStripMenuItem>(form, "toolStripMenuItem_Administration").Text);
                 combo.SelectedIndex = 0;
-                combo.PerformClick();
                 Assert.Equal("File", Get<ToolStripMenuItem>(form, "File_toolStripMenuItem").Text);
             }
         }
