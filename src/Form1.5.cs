@@ -700,7 +700,6 @@ namespace MiveRio
                 this.NumberEvent = "0";
                 this.NumberGroup = "00";
                 this.NumberZone = "000";
-                this.FillingListMessage();
                 this.FillingListReporter(2, str, true);
                 this.WriteTolistBoxError(message);
                 return;
@@ -715,7 +714,6 @@ namespace MiveRio
             this.NumberEvent = "0";
             this.NumberGroup = "00";
             this.NumberZone = "000";
-            this.FillingListMessage();
             this.WriteTolistBoxError(message);
         }
 
@@ -1011,7 +1009,10 @@ namespace MiveRio
             tag = "EventCode";
             valuetag = this.FindValueTag(message, tag);
             retmes = this.ProcedureTag_EventCode(valuetag);
-            this.NumberAccount = retmes[0];
+            if (retmes[0] != string.Empty)
+            {
+                this.NumberAccount = retmes[0];
+            }
             this.NumberChanel = retmes[1];
             this.KlasificatorEvent = retmes[2];
             this.NumberEvent = retmes[3];

@@ -628,7 +628,7 @@ namespace MiveRio
             
             if (!DevelopMode)
             {
-                if (startTCP_Server)
+                if (MonitoringStart)
                 {
                     s1 = "You are sure, what want to leave from monitoring?";
                     s2 = "Stop monitoring";

@@ -171,6 +171,8 @@ namespace MiveRio
                     MyDelegateArrayMessageFire myDeleg = new MyDelegateArrayMessageFire(WindowFireForm.ArrayMessage);
                     myDeleg(masWR);
                     Application.DoEvents();
+                    // New fires end the hide period, so the operator can hide the window again.
+                    timer_HideFireWindow.Enabled = false;
                     CallBackMyFireState.callbackEventHandlerFireState(true);
                     Application.DoEvents();
                 }

@@ -48,6 +48,8 @@ namespace MiveRio
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FloralWhite;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             dataGridViewCellStyle2.ForeColor = System.Drawing.Color.DarkBlue;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             this.dataGridView_Jornal.DefaultCellStyle = dataGridViewCellStyle2;
             this.dataGridView_Jornal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView_Jornal.Location = new System.Drawing.Point(0, 0);
