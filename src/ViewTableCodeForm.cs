@@ -721,7 +721,7 @@ namespace MiveRio
                     }
                     if (dataGridViewAlarms.RowCount > 0)
                     {
-                        toolStripStatusLabel_Account.Text = dataGridViewAlarms.RowCount.ToString();
+                        toolStripStatusLabel_Account.Text = (dataGridViewAlarms.RowCount - 1).ToString();
                     }
                     else
                     {
