@@ -258,8 +258,9 @@ namespace MiveRio
                     num = dataGridViewR.Rows[iR].Cells[1].Value.ToString();
                 }
                 catch { }
-                // если вычленили вставляем в таблицу
-                if (num == numberObect)
+                // если вычленили вставляем в таблицу; the blank new row has no number, so an
+                // empty number (a refused input) matches nothing.
+                if (num != "" && num == numberObect)
                 {
                     // The comparison is exact text, which is why callers pad the number to four
                     // characters. Column 3 holds fields 4 and 5 joined. Its first character stands

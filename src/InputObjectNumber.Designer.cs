@@ -49,7 +49,6 @@ namespace MiveRio
             // 
             this.textBox_NumObject.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.textBox_NumObject.Location = new System.Drawing.Point(15, 33);
-            this.textBox_NumObject.MaxLength = 4;
             this.textBox_NumObject.Name = "textBox_NumObject";
             this.textBox_NumObject.Size = new System.Drawing.Size(197, 22);
             this.textBox_NumObject.TabIndex = 1;

@@ -18,8 +18,9 @@ namespace MiveRio
             // With no close box, the dialog is left through the OK or Cancel buttons.
             this.ControlBox = false;
             this.StartPosition = FormStartPosition.CenterParent;
+            // The box does not stop at length digits: the caller refuses a longer number with
+            // its own message.
             InitializeComponent();
-            this.textBox_NumObject.MaxLength = length;
         }
 
         /// <summary>

@@ -93,7 +93,6 @@ namespace MiveRio.Tests
                 Application.DoEvents();
                 var box = Find<TextBox>(form, "textBox_NumObject");
                 Assert.Equal("Ввод номера объекта", form.Text);
-                Assert.Equal(4, box.MaxLength);
                 box.Text = "7";
                 Find<Button>(form, "button_OK").PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);

@@ -125,6 +125,10 @@ namespace MiveRio.Tests
                     Answering(() => Click(form, "toolStripButton_ViewTableObject"), Type(typed));
                     Assert.Equal(new[] { typed.PadLeft(4, '0') }, Column(form, "dataGridView_O", 1));
                 }
+                Click(form, "toolStripButtonTableGeneral");
+                var seen = Answering(() => Click(form, "toolStripButton_ViewTableObject"), Type("12345"), Press("OK"));
+                Assert.Contains(seen, s => s.Contains("You have entered the wrong Number of Object"));
+                Assert.Empty(Column(form, "dataGridView_O", 1));
             }
         }
 
