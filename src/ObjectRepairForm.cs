@@ -83,43 +83,52 @@ namespace MiveRio
                 // CheckObjectRepear reads it back.
                 string end = dateTimePicker_End.Value.ToString();
                 if (checkBox_BeforeNotification.Checked) end = Before_notification;
-                string fn = _pathObjects + "\\" + _fileNameObjectRepair;
-                List<string> lines = new List<string>();
-                if (File.Exists(fn))
-                {
-                    using (StreamReader fileConfig = new StreamReader(fn, Encoding.GetEncoding(1251)))
-                    {
-                        string redakor;
-                        while ((redakor = fileConfig.ReadLine()) != null) lines.Add(redakor);
-                    }
-                }
-                foreach (int i in checkedListBox_Objects.CheckedIndices)
-                {
-                    string[] s = objects[i].Split('|');
-                    // An earlier line of the same object is replaced: when it expires Form1 deletes
-                    // every line of that object (ChangeFileObjectRepear), the new one too.
-                    lines.RemoveAll(delegate(string line)
-                    {
-                        string[] sn = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                        return sn.Length > 0 && sn[0] == s[0];
-                    });
-                    // Form1 skips a line unless it has exactly three non-empty fields, so an object
-                    // without a name gets the start time in the second field.
-                    string name = DateTime.Now.ToString();
-                    if (s.Length > 1 && s[1] != "") name = s[1];
-                    lines.Add(s[0] + '|' + name + '|' + end);
-                }
-                using (StreamWriter outputFile = new StreamWriter(fn, false, Encoding.GetEncoding(1251)))
-                {
-                    for (int m = 0; m < lines.Count; m++)
-                    {
-                        outputFile.WriteLine(lines[m]);
-                    }
-                }
-                // Form1.RepairsObjects rereads the file and sets the objects' _Repairs flags.
-                CallBackMyObjectsRepairs.callbackEventHandlerObjectsRepairs(true);
+                List<string[]> picked = new List<string[]>();
+                foreach (int i in checkedListBox_Objects.CheckedIndices) picked.Add(objects[i].Split('|'));
+                ReplaceRepairLines(_pathObjects + "\\" + _fileNameObjectRepair, picked, end);
             }
             this.Close();
+        }
+        /// <summary>
+        /// Gives each picked object (fields number|name|...) one line "number|name|end" in the
+        /// repair file, keeps the other objects' lines, and has Form1 reread the file.
+        /// </summary>
+        internal static void ReplaceRepairLines(string fn, List<string[]> picked, string end)
+        {
+            List<string> lines = new List<string>();
+            if (File.Exists(fn))
+            {
+                using (StreamReader fileConfig = new StreamReader(fn, Encoding.GetEncoding(1251)))
+                {
+                    string redakor;
+                    while ((redakor = fileConfig.ReadLine()) != null) lines.Add(redakor);
+                }
+            }
+            foreach (string[] s in picked)
+            {
+                // An earlier line of the same object is replaced: when it expires Form1 deletes
+                // every line of that object (ChangeFileObjectRepear), the new one too, and the
+                // first active line would win.
+                lines.RemoveAll(delegate(string line)
+                {
+                    string[] sn = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                    return sn.Length > 0 && sn[0] == s[0];
+                });
+                // Form1 skips a line unless it has exactly three non-empty fields, so an object
+                // without a name gets the start time in the second field.
+                string name = DateTime.Now.ToString();
+                if (s.Length > 1 && s[1] != "") name = s[1];
+                lines.Add(s[0] + '|' + name + '|' + end);
+            }
+            using (StreamWriter outputFile = new StreamWriter(fn, false, Encoding.GetEncoding(1251)))
+            {
+                for (int m = 0; m < lines.Count; m++)
+                {
+                    outputFile.WriteLine(lines[m]);
+                }
+            }
+            // Form1.RepairsObjects rereads the file and sets the objects' _Repairs flags.
+            CallBackMyObjectsRepairs.callbackEventHandlerObjectsRepairs(true);
         }
         private void button_Cancel_Click(object sender, EventArgs e)
         {

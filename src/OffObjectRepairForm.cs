@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
 
 namespace MiveRio
@@ -81,40 +79,9 @@ namespace MiveRio
                 // Deleting the lines would leave _Repairs true in Form1, which rereads only the
                 // objects still listed. So each object gets one line that ends now: the reload
                 // finds it expired, clears _Repairs and deletes the line itself.
-                string end = DateTime.Now.ToString();
-                string fn = _pathObjects + "\\" + _fileNameObjectRepair;
-                List<string> lines = new List<string>();
-                if (File.Exists(fn))
-                {
-                    using (StreamReader fileConfig = new StreamReader(fn, Encoding.GetEncoding(1251)))
-                    {
-                        string redakor;
-                        while ((redakor = fileConfig.ReadLine()) != null) lines.Add(redakor);
-                    }
-                }
-                foreach (int i in checkedListBox_Objects.CheckedIndices)
-                {
-                    string[] s = ObjectsRepair[i];
-                    // Every line of the object goes, since the first active one would win.
-                    lines.RemoveAll(delegate(string line)
-                    {
-                        string[] sn = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                        return sn.Length > 0 && sn[0] == s[0];
-                    });
-                    // Form1 skips a line unless it has exactly three non-empty fields.
-                    string name = end;
-                    if (s[1] != "") name = s[1];
-                    lines.Add(s[0] + '|' + name + '|' + end);
-                }
-                using (StreamWriter outputFile = new StreamWriter(fn, false, Encoding.GetEncoding(1251)))
-                {
-                    for (int m = 0; m < lines.Count; m++)
-                    {
-                        outputFile.WriteLine(lines[m]);
-                    }
-                }
-                // Form1.RepairsObjects rereads the file and clears the objects' _Repairs flags.
-                CallBackMyObjectsRepairs.callbackEventHandlerObjectsRepairs(true);
+                List<string[]> picked = new List<string[]>();
+                foreach (int i in checkedListBox_Objects.CheckedIndices) picked.Add(ObjectsRepair[i]);
+                ObjectRepairForm.ReplaceRepairLines(_pathObjects + "\\" + _fileNameObjectRepair, picked, DateTime.Now.ToString());
             }
             this.Close();
         }

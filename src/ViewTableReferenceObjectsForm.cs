@@ -1,7 +1,4 @@
 using System;
-using System.Collections;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
 
 namespace MiveRio
@@ -61,61 +58,12 @@ namespace MiveRio
 
         private void SavetoolStripButton_Click(object sender, EventArgs e)
         {
-            AddressBook = TableToLines(dataGridViewAddressBook);
-            SaveTable(_fileNameAddressBook, "#Object|Address|Email|Telephone 1|Telephone 2|", AddressBook);
+            AddressBook = ViewTableTypeObjectsForm.TableToLines(dataGridViewAddressBook);
+            ViewTableTypeObjectsForm.SaveTable(_pathPcn, _pathData, _fileNameAddressBook, "#Object|Address|Email|Telephone 1|Telephone 2|", AddressBook);
 
             MyDelegatAarrayAddressBook DAarrayAddressBook;
             DAarrayAddressBook = new MyDelegatAarrayAddressBook(ppkp.ArrayAddressBook);
             DAarrayAddressBook(AddressBook);
-        }
-
-        /// <summary>
-        /// One '|'-joined line per grid row. A row whose first cell is blank is skipped, and a blank
-        /// cell elsewhere becomes "-": the reader splits with RemoveEmptyEntries, so an empty field
-        /// would move the later ones.
-        /// </summary>
-        private string[] TableToLines(DataGridView grid)
-        {
-            ArrayList lines = new ArrayList();
-            for (int row = 0; row < grid.RowCount; row++)
-            {
-                if (grid.Rows[row].IsNewRow) continue;
-                string line = "";
-                for (int column = 0; column < grid.ColumnCount; column++)
-                {
-                    object value = grid[column, row].Value;
-                    string sIn = (value == null) ? "" : value.ToString().Trim();
-                    if ((column == 0) && (sIn == "")) { line = ""; break; }
-                    if (sIn == "") sIn = "-";
-                    line = (column == 0) ? sIn : line + "|" + sIn;
-                }
-                if (line != "") lines.Add(line);
-            }
-            return lines.ToArray(typeof(string)) as string[];
-        }
-
-        /// <summary>
-        /// Writes _pathPcn\fileName in the reader's format: cp1251, a '#' header, the rows and the
-        /// end marker. The old file is first copied to _pathData, one copy per day.
-        /// </summary>
-        private void SaveTable(string fileName, string header, string[] lines)
-        {
-            string fn = _pathPcn + "\\" + fileName;
-            DateTime dt = DateTime.Now;
-            string copy = Path.GetFileNameWithoutExtension(fileName) + "_Copy__" + dt.Year + "_" + dt.Month + "_" + dt.Day + Path.GetExtension(fileName);
-            if (File.Exists(fn))
-            {
-                File.Copy(fn, _pathData + "\\" + copy, true);
-            }
-            using (StreamWriter sw = new StreamWriter(fn, false, Encoding.GetEncoding(1251)))
-            {
-                sw.WriteLine(header);
-                for (int i = 0; i < lines.Length; i++)
-                {
-                    sw.WriteLine(lines[i]);
-                }
-                sw.WriteLine("#end configuration");
-            }
         }
 
         private string FindDictionaryString(string MyName, int index)

@@ -71,8 +71,8 @@ namespace MiveRio
         {
             TypeObjects = TableToLines(dataGridViewTypes);
             TypeObjectsUsers = TableToLines(dataGridViewTypesUsers);
-            SaveTable(_fileNameTypeObjects, "#Type|Firm|Model|Designation|", TypeObjects);
-            SaveTable(_fileNameTypeObjectsUsers, "#Type|", TypeObjectsUsers);
+            SaveTable(_pathPcn, _pathData, _fileNameTypeObjects, "#Type|Firm|Model|Designation|", TypeObjects);
+            SaveTable(_pathPcn, _pathData, _fileNameTypeObjectsUsers, "#Type|", TypeObjectsUsers);
 
             // As Form1.ReadTypeObjectsUsers does, the user list (not the reference list) goes to the
             // markers.
@@ -84,9 +84,10 @@ namespace MiveRio
         /// <summary>
         /// One '|'-joined line per grid row. A row whose first cell is blank is skipped, and a blank
         /// cell elsewhere becomes "-": the readers split with RemoveEmptyEntries, so an empty field
-        /// would move the later ones.
+        /// would move the later ones. The address book (ViewTableReferenceObjectsForm) is saved the
+        /// same way.
         /// </summary>
-        private string[] TableToLines(DataGridView grid)
+        internal static string[] TableToLines(DataGridView grid)
         {
             ArrayList lines = new ArrayList();
             for (int row = 0; row < grid.RowCount; row++)
@@ -107,17 +108,17 @@ namespace MiveRio
         }
 
         /// <summary>
-        /// Writes _pathPcn\fileName in the readers' format: cp1251, a '#' header, the rows and the
-        /// end marker. The old file is first copied to _pathData, one copy per day.
+        /// Writes pathPcn\fileName in the readers' format: cp1251, a '#' header, the rows and the
+        /// end marker. The old file is first copied to pathData, one copy per day.
         /// </summary>
-        private void SaveTable(string fileName, string header, string[] lines)
+        internal static void SaveTable(string pathPcn, string pathData, string fileName, string header, string[] lines)
         {
-            string fn = _pathPcn + "\\" + fileName;
+            string fn = pathPcn + "\\" + fileName;
             DateTime dt = DateTime.Now;
             string copy = Path.GetFileNameWithoutExtension(fileName) + "_Copy__" + dt.Year + "_" + dt.Month + "_" + dt.Day + Path.GetExtension(fileName);
             if (File.Exists(fn))
             {
-                File.Copy(fn, _pathData + "\\" + copy, true);
+                File.Copy(fn, pathData + "\\" + copy, true);
             }
             using (StreamWriter sw = new StreamWriter(fn, false, Encoding.GetEncoding(1251)))
             {
