@@ -66,11 +66,8 @@ namespace MiveRio
                 this.Text = FindDictionaryString(MyRuLabel, _Lenguage);
             }
 
-            string[] ArrayPath = fn.Split(new char[] { '\\', '.' });
-            string CountArrayPath = ArrayPath[ArrayPath.Length - 2];
-            int cl = ArrayPath.Length - 1;
             // Загрузка нового проекта
-            MyPathImage = string.Join("\\", ArrayPath, 0, cl);
+            MyPathImage = Path.Combine(Path.GetDirectoryName(fn), Path.GetFileNameWithoutExtension(fn));
             project_Name = fn;
             string[] MyArrayString = ReadBynaryProject(fn);
             string LenghtMyArayx = MyArrayString[0];
@@ -538,10 +535,7 @@ namespace MiveRio
             Zstvk.SetBounds(Location.X + listBox1.Width, Location.Y + 70, panelConteiner.Width, panelConteiner.Height);
             Zstvk.Show();
             System.Windows.Forms.Application.DoEvents();
-            string[] ArrayPath = fn.Split(new char[] { '\\', '.' });
-            string CountArrayPath = ArrayPath[ArrayPath.Length - 2];
-            int cl = ArrayPath.Length - 1;
-            MyPathImage = string.Join("\\", ArrayPath, 0, cl);
+            MyPathImage = Path.Combine(Path.GetDirectoryName(fn), Path.GetFileNameWithoutExtension(fn));
             WriteProgectsForm DPF = new WriteProgectsForm(Dictionary);
             panelConteiner.Hide();
             DPF._il = _Lenguage;
@@ -690,12 +684,10 @@ namespace MiveRio
             WriteProjectToSystemFolder(MyPathImage);
             // Запись локальной копии файла CodeContactID в папку с проектом и системную папку.
             string[] arraypath = fn.Split(new char[] { '\\', '/' });
-            string[] arraythis = MyPathImage.Split(new char[] { '\\', '/' });
             int arraypathLength = arraypath.Length - 1;
             string mydir = string.Join("\\", arraypath, 0, arraypathLength);
-            string thisdir = string.Join("\\", arraythis, 0, arraypathLength);
             string myDirContactID = mydir + "\\" + fileNameCodeContactID;
-            string thisDirContactID = thisdir + "\\" + fileNameCodeContactID;
+            string thisDirContactID = pathProg + "\\" + fileNameCodeContactID;
             if (myDirContactID != "")
             {
                 WriteTextFile(myDirContactID, CodeContactID);
@@ -784,7 +776,7 @@ namespace MiveRio
         private void WriteProjectToSystemFolder(string patchImage)
         {
             string myProjectLast = pathProg + "\\" + MyProjectLast;
-            if (myProjectLast != project_Name)
+            if (myProjectLast.Replace('/', '\\') != project_Name.Replace('/', '\\'))
             {
                 string MyFolderImage = System.IO.Path.GetFileNameWithoutExtension(MyProjectLast);
                 string folderImageP = pathProg + "\\" + MyFolderImage;
