@@ -127,7 +127,8 @@ namespace MiveRio
 
             int l = toolStripComboBox_Lenguage_1.SelectedIndex; // выбор языка
 
-            int index = listBox1.SelectedIndex;
+            // A right click in design mode acts on the plan under the cursor, not the selected one.
+            int index = (DevelopMode && e.Button == MouseButtons.Right) ? listBox1.IndexFromPoint(e.Location) : listBox1.SelectedIndex;
             if (index >= 0)
             {
                 if (DevelopMode)
@@ -149,9 +150,7 @@ namespace MiveRio
                         f1._il = l;
                         ListBox listBox = (ListBox)sender;
                         Point p = new Point(e.X, e.Y);
-                        // index1 is the item under the cursor, which can differ from the selected
-                        // index. The dialog is filled from index1, but its results are written to
-                        // index.
+                        // index1 is the item under the cursor, the same plan as index.
                         int index1 = listBox.IndexFromPoint(p);
 
                         

@@ -242,7 +242,10 @@ namespace MiveRio
                 if (Convert.ToBoolean(paramArray[2])) { delppkp = true; }
                 if (!delppkp && i >= 0)
                 {
-                    string sm = ToolTip_ppkp(shmdet[paramIndex].ObjectNumber, shmdet[paramIndex].ObjectName, shmdet[paramIndex].ObjectAddress, shmdet[paramIndex].Name);
+                    // The device line names the type, as in build_PPKP. Name is set to the object
+                    // name just below, so it cannot serve here.
+                    string sm = ToolTip_ppkp(shmdet[paramIndex].ObjectNumber, shmdet[paramIndex].ObjectName, shmdet[paramIndex].ObjectAddress, FindDictionaryString(TypePPKP[shmdet[paramIndex]._TypePPKP], il));
+                    ttppkp[paramIndex].SetToolTip(shmdet[paramIndex], sm);
                     shmdet[paramIndex].Name = shmdet[paramIndex].ObjectName;
                     shmdet[paramIndex].BackColor = Color.Orange;
                     // The orange colour set just above is replaced at once, so the device always
