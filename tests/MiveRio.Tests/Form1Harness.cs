@@ -37,6 +37,16 @@ namespace MiveRio.Tests
             return owner.GetType().GetMethod(name, All).Invoke(owner, args);
         }
 
+        /// <summary>A port no socket holds now, for the program's UDP, TCP and client ports.</summary>
+        public static int FreePort()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Any, 0);
+            l.Start();
+            int p = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return p;
+        }
+
         public static void Click(Form1 form, string item)
         {
             Get<ToolStripItem>(form, item).PerformClick();

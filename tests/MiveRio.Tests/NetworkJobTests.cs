@@ -37,7 +37,6 @@ namespace MiveRio.Tests
 
         static Form[] Forms(string name) { return Application.OpenForms.Cast<Form>().Where(f => f.Name.StartsWith(name)).ToArray(); }
 
-        static int FreePort() { var l = new TcpListener(IPAddress.Any, 0); l.Start(); int p = ((IPEndPoint)l.LocalEndpoint).Port; l.Stop(); return p; }
 
         static string Wait(Func<int> available, Func<byte[], int> read)
         {

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
-using System.Runtime.InteropServices;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -17,19 +14,11 @@ namespace MiveRio.Tests
     {
         readonly CallBackMyPcn.callbackEvent savedPcn = CallBackMyPcn.callbackEventHandler;
         readonly CallBackMyDataPcn.callbackEvent savedDataPcn = CallBackMyDataPcn.callbackEventHandler;
-        readonly string dir = Path.Combine(Path.GetTempPath(), "pcnserial" + Guid.NewGuid().ToString("N"));
-        readonly Process socat;
-        readonly string port, peerPath;
+        readonly PtyPair pty = new PtyPair();
         readonly List<string> frames = new List<string>();
 
         public PcnSerialPortFormTests()
         {
-            Directory.CreateDirectory(dir);
-            port = Path.Combine(dir, "port");
-            peerPath = Path.Combine(dir, "peer");
-            socat = Process.Start(new ProcessStartInfo("socat",
-                "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + peerPath) { UseShellExecute = false });
-            Assert.True(Wait(() => File.Exists(port) && File.Exists(peerPath)), "socat made no pty pair");
             CallBackMyPcn.callbackEventHandler = s => frames.Add(s);
         }
 
@@ -37,16 +26,7 @@ namespace MiveRio.Tests
         {
             CallBackMyPcn.callbackEventHandler = savedPcn;
             CallBackMyDataPcn.callbackEventHandler = savedDataPcn;
-            if (!socat.HasExited) socat.Kill();
-            socat.WaitForExit();
-            Directory.Delete(dir, true);
-        }
-
-        static bool Wait(Func<bool> done)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 5000) { Application.DoEvents(); Thread.Sleep(10); }
-            return done();
+            pty.Dispose();
         }
 
         static string Param(string portName, bool ask, bool close)
@@ -56,7 +36,7 @@ namespace MiveRio.Tests
 
         SerialPort OpenPeer()
         {
-            var peer = new SerialPort(peerPath, 9600) { ReadTimeout = 5000, Encoding = Encoding.GetEncoding(1251) };
+            var peer = new SerialPort(pty.Peer, 9600) { ReadTimeout = 5000, Encoding = Encoding.GetEncoding(1251) };
             peer.Open();
             return peer;
         }
@@ -75,40 +55,21 @@ namespace MiveRio.Tests
             return form.Controls.Find("textBox_Error", true)[0].Text;
         }
 
-        [DllImport("libc", SetLastError = true)]
-        static extern int readlink(string path, byte[] buf, int size);
-
-        static string LinkTarget(string path)
-        {
-            var buf = new byte[512];
-            int n = readlink(path, buf, buf.Length);
-            return n < 0 ? "" : Encoding.ASCII.GetString(buf, 0, n);
-        }
-
-        // Whether this process holds a descriptor on the pty behind the link.
-        static bool HeldOpen(string link)
-        {
-            string pts = LinkTarget(link);
-            foreach (string fd in Directory.GetFiles("/proc/self/fd"))
-                if (LinkTarget(fd) == pts) return true;
-            return false;
-        }
-
         [Fact]
         public void FramesAreCutAfterEndAndAckGoesToThePeer()
         {
             using (var peer = OpenPeer())
-            using (var form = ShowForm(Param(port, false, false)))
+            using (var form = ShowForm(Param(pty.Port, false, false)))
             {
                 Assert.Equal("", ErrorText(form));
                 // Two frames and the start of a third in one write; the rest (cp1251) later.
                 peer.Write("5010 181234E13001001\u0014t\u00145010 ");
-                Assert.True(Wait(() => frames.Count == 2));
+                Assert.True(PtyPair.Wait(() => frames.Count == 2));
                 peer.Write(new byte[] { 0xC0, 0x14 }, 0, 2);
-                Assert.True(Wait(() => frames.Count == 3));
+                Assert.True(PtyPair.Wait(() => frames.Count == 3));
                 Assert.Equal(new[] { "5010 181234E13001001\u0014", "t\u0014", "5010 \u0410\u0014" }, frames);
 
-                CallBackMyDataPcn.callbackEventHandler(Param(port, true, false));
+                CallBackMyDataPcn.callbackEventHandler(Param(pty.Port, true, false));
                 Assert.Equal(6, peer.ReadByte());
                 Assert.False(form.IsDisposed);
             }
@@ -119,16 +80,16 @@ namespace MiveRio.Tests
         {
             using (var peer = OpenPeer())
             {
-                var form = ShowForm(Param(port, false, false));
-                Assert.True(HeldOpen(port));
-                CallBackMyDataPcn.callbackEventHandler(Param(port, true, true));
+                var form = ShowForm(Param(pty.Port, false, false));
+                Assert.True(PtyPair.HeldOpen(pty.Port));
+                CallBackMyDataPcn.callbackEventHandler(Param(pty.Port, true, true));
                 Application.DoEvents();
                 Assert.Equal(6, peer.ReadByte());
                 Assert.True(form.IsDisposed);
-                Assert.False(HeldOpen(port));
+                Assert.False(PtyPair.HeldOpen(pty.Port));
                 // Form1 still calls the hook when the port combo changes after monitoring stops.
-                CallBackMyDataPcn.callbackEventHandler(Param(port, false, false));
-                Assert.False(HeldOpen(port));
+                CallBackMyDataPcn.callbackEventHandler(Param(pty.Port, false, false));
+                Assert.False(PtyPair.HeldOpen(pty.Port));
             }
         }
 
@@ -136,13 +97,13 @@ namespace MiveRio.Tests
         public void PortThatCannotOpenIsShownAndANewPortIsOpened()
         {
             using (var peer = OpenPeer())
-            using (var form = ShowForm(Param(Path.Combine(dir, "none"), false, false)))
+            using (var form = ShowForm(Param(Path.Combine(pty.Dir, "none"), false, false)))
             {
                 Assert.NotEqual("", ErrorText(form));
-                CallBackMyDataPcn.callbackEventHandler(Param(port, false, false));
+                CallBackMyDataPcn.callbackEventHandler(Param(pty.Port, false, false));
                 Assert.Equal("", ErrorText(form));
                 peer.Write("t\u0014");
-                Assert.True(Wait(() => frames.Count == 1));
+                Assert.True(PtyPair.Wait(() => frames.Count == 1));
             }
         }
     }
