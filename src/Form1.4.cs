@@ -218,6 +218,7 @@ namespace MiveRio
                 }
                 start++;
             }
+            MytbText = "Enter the text"; // новая надпись снова начинается с начального текста
 
             string MyStr3 = "";
             start = 1;

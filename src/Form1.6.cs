@@ -399,6 +399,7 @@ namespace MiveRio
             //проверка IP адреса
             CheckIPAddress(textBox_IP.Text);
             receiver = new UdpClient();
+            UdpClient myReceiver = receiver; // свой клиент: поля может занять уже следующий поток
             socet = receiver.Client;
             //привязка
             System.Net.IPEndPoint iPEndPointReceive = new System.Net.IPEndPoint(IPAddress.Any, portReceive);
@@ -440,7 +441,7 @@ namespace MiveRio
             }
             finally
             {
-                receiver.Close();//освобождение памяти
+                myReceiver.Close();//освобождение памяти
             }
         }
         //   Обработчик для порта изменен

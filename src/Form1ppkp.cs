@@ -257,6 +257,7 @@ namespace MiveRio
                     DeletePPKP(k);
                     delppkp = false;
                 }
+                FormationArrayObjectNumber();
             }
             else
             {

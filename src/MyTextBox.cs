@@ -143,7 +143,7 @@ namespace MiveRio
                 {
 
                     FontDialog fd = new FontDialog();
-                    fd.ShowDialog(this);
+                    if (fd.ShowDialog(this) == DialogResult.OK) Font = fd.Font;
                 }
             }
         }

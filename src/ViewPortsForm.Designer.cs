@@ -236,7 +236,6 @@ namespace MiveRio
             // button_OK
             // 
             this.button_OK.AccessibleDescription = "OK";
-            this.button_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button_OK.Font = new System.Drawing.Font("Times New Roman", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
             this.button_OK.Location = new System.Drawing.Point(150, 292);
             this.button_OK.Name = "button_OK";

@@ -78,8 +78,9 @@ namespace MiveRio
         }
 
         /// <summary>
-        /// button_OK has DialogResult OK; a bad IP or port sets it back to None, so the dialog
-        /// stays open and shows why.
+        /// OK closes the dialog only when the IP and the ports are valid; otherwise it stays open
+        /// and shows why. (Mono closes a modal form as soon as a button with a DialogResult is
+        /// clicked, so button_OK has none and the result is set here.)
         /// </summary>
         private void button_OK_Click(object sender, EventArgs e)
         {
@@ -87,7 +88,6 @@ namespace MiveRio
             {
                 label_Result.Text = FindDictionaryString("Not valid IP Address", _il);
                 textBox_IP.Focus();
-                this.DialogResult = DialogResult.None;
                 return;
             }
             TextBox[] ports = new TextBox[] { textBox_TCPPort, textBox_UDPPort, textBox_ClientPort };
@@ -98,7 +98,6 @@ namespace MiveRio
                 {
                     label_Result.Text = FindDictionaryString("Not valid port", _il);
                     ports[i].Focus();
-                    this.DialogResult = DialogResult.None;
                     return;
                 }
             }
@@ -111,6 +110,7 @@ namespace MiveRio
             if (comboBox_BaundRate.SelectedIndex >= 0) _BaundRate = comboBox_BaundRate.SelectedItem.ToString();
             if (comboBox_BaundRateSMS.SelectedIndex >= 0) _BaundRateSMS = comboBox_BaundRateSMS.SelectedItem.ToString();
             if (comboBox_ResiverType.SelectedIndex >= 0) _ResiverType = comboBox_ResiverType.SelectedItem.ToString();
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

@@ -668,6 +668,7 @@ namespace MiveRio
                             // '|'. A line with any empty field yields fewer than 7 parts and is
                             // dropped.
                             strLine = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                            if (strLine.Length == 0) { continue; }
                             testLine = strLine[0].Substring(0, 1);
                             // Lines whose first character is '#' are skipped. This covers the
                             // header written by SaveAlarmType.

@@ -168,6 +168,8 @@ namespace MiveRio.Tests
                 }
                 Answering(() => Call(second, "OnMouseClick", Mouse(R, 2, 2)), f => Find<Button>(f, "button_Delete").PerformClick());
                 Assert.DoesNotContain(second, Get<Panel[]>(form, "shmdet"));
+                // The deleted number is free again.
+                Assert.Equal("0002", Get<string>(AddMarker(form, "Fan"), "ObjectNumber"));
             }
         }
 
@@ -199,6 +201,14 @@ namespace MiveRio.Tests
                 Point at = label.Location;
                 Drag(label, 10, 20);
                 Assert.Equal(new Point(at.X + 10, at.Y + 20), label.Location);
+                // A right click picks its font: bold 16 in Mono's font dialog.
+                Answering(() => Call(label, "OnMouseClick", Mouse(R, 5, 5)), f =>
+                {
+                    foreach (string item in new[] { "Bold", "16" })
+                        Controls(f).OfType<ListBox>().First(l => l.Items.Contains(item)).SelectedItem = item;
+                    Press("OK")(f);
+                });
+                Assert.Equal("16 Bold", label.Font.Size + " " + label.Font.Style);
                 Answering(() => Call(label, "OnMouseDoubleClick", Mouse(L, 5, 5)), Press("Yes"));
                 Assert.All(Get<TextBox[]>(form, "tb"), Assert.Null);
             }

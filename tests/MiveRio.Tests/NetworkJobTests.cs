@@ -162,17 +162,48 @@ namespace MiveRio.Tests
                         Assert.Contains("|18|1234|E|130|01|001|2", File.ReadAllText(journal));
                         Assert.Equal(System.Drawing.Color.Red, Get<Control[]>(form, "shmdet")[(int)Call(form, "FindIndexObject", "1234")].BackColor);
 
-                        Socket old = Get<Socket>(form, "socet");
-                        Answering(() => Click(form, "ToolStripMenuItem_FindPort"), Type("0000"), f => { f.Controls.Find("textBox_UDPPort", true)[0].Text = udp2 + ""; Push(f, "button_OK"); });
-                        Bound(form, old);
-                        Assert.Equal("\x06", ask(udp2, "5010 180002"));
-                        Assert.Null(ask(udp, "5010 180002"));
+                        // There and back. The old receive thread, held up where it reports its closed socket,
+                        // ends after the new one has started and must leave the new client open.
+                        int ui = Thread.CurrentThread.ManagedThreadId;
+                        Get<TextBox>(form, "textBox_Error").TextChanged += (s, e) => { if (Thread.CurrentThread.ManagedThreadId != ui) Thread.Sleep(500); };
+                        foreach (int[] move in new[] { new[] { udp2, udp }, new[] { udp, udp2 } })
+                        {
+                            Socket old = Get<Socket>(form, "socet");
+                            Thread receiving = Get<Thread>(form, "UdpThread");
+                            Answering(() => Click(form, "ToolStripMenuItem_FindPort"), Type("0000"), f => { f.Controls.Find("textBox_UDPPort", true)[0].Text = move[0] + ""; Push(f, "button_OK"); });
+                            Bound(form, old);
+                            receiving.Join(5000);
+                            Assert.Equal("\x06", ask(move[0], "5010 180002"));
+                            Assert.Null(ask(move[1], "5010 180002"));
+                        }
                         Play(form, Press("Yes"));
-                        Assert.Null(ask(udp2, "5010 180002"));
+                        Assert.Null(ask(udp, "5010 180002"));
                     }
                     finally { Halt(form); }
             }
             finally { Ip("link del " + host); Ip("netns del " + ns); }
+        }
+
+        [Fact]
+        public void FindPortKeepsItsDialogOpenOnABadPortAndChangesNothing()
+        {
+            using (Form1 form = Start())
+            {
+                string port = Get<TextBox>(form, "textBox_Port").Text, shown = "";
+                Answering(() => Click(form, "ToolStripMenuItem_FindPort"), Type("0000"), f =>
+                {
+                    f.FormClosing += (s, e) => shown += "closed;";
+                    foreach (string bad in new[] { "abc", "99999" })
+                    {
+                        f.Controls.Find("textBox_UDPPort", true)[0].Text = bad;
+                        Push(f, "button_OK");
+                        shown += f.Controls.Find("label_Result", true)[0].Text + ";";
+                    }
+                    Push(f, "button_Cancel");
+                });
+                Assert.Equal("Not valid port;Not valid port;closed;", shown);
+                Assert.Equal(port, Get<TextBox>(form, "textBox_Port").Text);
+            }
         }
 
         [Fact]

@@ -102,6 +102,8 @@ namespace MiveRio.Tests
                     .Select(i => Get<string>(shmdet[i], "ObjectNumber") + "|" + Get<int>(shmdet[i], "_ZIndex") + "|" + Get<int>(shmdet[i], "_LocationX") + "|" + Get<int>(shmdet[i], "_LocationY")));
                 Control label = Get<Control[]>(form, "tb")[Get<int[]>(form, "indextb")[0]];
                 Assert.Equal("Room 1|1|400|300", label.Text + "|" + Get<int>(label, "_ZIndex") + "|" + label.Location.X + "|" + label.Location.Y);
+                // A new label starts with its own text, not the last one read.
+                Assert.Equal("Enter the text", Get<TextBox[]>(form, "tb")[(int)Call(form, "buildTextBox")].Text);
                 Assert.NotNull(form.Plan[1]);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ZastavkaForm || f is WriteProgectsForm);
             }

@@ -92,6 +92,25 @@ namespace MiveRio.Tests
         }
 
         [Fact]
+        public void CodeLoadButtonReadsAFileWithABlankLine()
+        {
+            string file = Path.Combine(Dir, "blank.dat");
+            File.WriteAllLines(file, new[] { "5|110|Fire|F|F|1|2|", "", "5|130|Burglary|B|B|4|2|", "#end configuration" });
+            using (Form1 form = Start())
+            {
+                var codes = Pick<ViewTableCodeForm>(form, "toolStripMenuItem_Codes");
+                // Each toolbar button shows an image (a placeholder) where it can be clicked.
+                Assert.All(Get<ToolStrip>(codes, "toolStrip1").Items.Cast<ToolStripItem>(), b => Assert.NotNull(b.Image));
+                Answering(() => Hit(codes, "OpentoolStripButton"), f =>
+                {
+                    Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    Press("Open")(f);
+                });
+                Assert.Equal(new[] { "110", "130" }, Column(codes, "dataGridViewAlarms", 1));
+            }
+        }
+
+        [Fact]
         public void TypeAndAddressSavedReachTheMarkersAndSurviveARestart()
         {
             using (Form1 form = Start())
