@@ -32,11 +32,7 @@ namespace MiveRio.Tests
             {
                 string file = Path.Combine(Path.GetTempPath(), "design-" + color.Name + ".png");
                 using (var b = new Bitmap(1, 1)) { b.SetPixel(0, 0, color); b.Save(file); }
-                Answering(() => Click(form, "toolStripButton_AddPlan"), f =>
-                {
-                    Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    Press("Open")(f);
-                });
+                Answering(() => Click(form, "toolStripButton_AddPlan"), Choose(file, "Open"));
             }
             return form;
         }

@@ -96,6 +96,16 @@ namespace MiveRio.Tests
             return f => Controls(f).OfType<Button>().First(b => b.Text.Replace("&", "").Contains(word)).PerformClick();
         }
 
+        /// <summary>Answers Mono's file dialog: types the file name into its combo and presses the button.</summary>
+        public static Action<Form> Choose(string file, string button)
+        {
+            return f =>
+            {
+                Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                Press(button)(f);
+            };
+        }
+
         /// <summary>Types text into the form's first text box and presses its OK button.</summary>
         public static Action<Form> Type(string text)
         {

@@ -19,16 +19,6 @@ namespace MiveRio.Tests
             };
         }
 
-        // Mono's file dialog is a form with an editable file-name combo and an Open/Save button.
-        static Action<Form> FileName(string name, string button)
-        {
-            return f =>
-            {
-                Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = name;
-                Press(button)(f);
-            };
-        }
-
         static void CloseAll(string name)
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Name == name).ToArray()) f.Close();
@@ -72,12 +62,12 @@ namespace MiveRio.Tests
                     Answering(() => Click(form, "toolStripMenuItemPassvvord"),
                         Fill("textBox_Password", "0000", "textBox_PasswordNew", "4321", "textBox_PasswordNew2", "4321"));
                     Assert.Equal("4321", Get<string>(form, "Password"));
-                    Answering(() => Click(form, "SaveAS_toolStripMenuItem"), FileName("pwjob.pcnv", "Save"));
+                    Answering(() => Click(form, "SaveAS_toolStripMenuItem"), Choose("pwjob.pcnv", "Save"));
                     Assert.True(File.Exists(Path.Combine(prog, "pwjob.pcnv")));
                 }
                 using (Form1 form = Start())
                 {
-                    Answering(() => Click(form, "Open_toolStripMenuItem"), FileName("pwjob.pcnv", "Open"));
+                    Answering(() => Click(form, "Open_toolStripMenuItem"), Choose("pwjob.pcnv", "Open"));
                     Assert.Equal("4321", Get<string>(form, "Password"));
                     var seen = Answering(() => Click(form, "toolStripMenuItem_Objects"), Type("0000"), Press("OK"));
                     Assert.Contains(seen, s => s.Contains("You have entered the wrong password"));

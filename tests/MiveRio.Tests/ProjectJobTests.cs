@@ -29,16 +29,6 @@ namespace MiveRio.Tests
                 File.Delete(Path.Combine(Prog, f));
         }
 
-        /// <summary>Answers Mono's file dialog: types the file name and presses the button.</summary>
-        static Action<Form> Choose(string file, string button)
-        {
-            return f =>
-            {
-                Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                Press(button)(f);
-            };
-        }
-
         /// <summary>Design mode, a plan from an image, two markers and a label on it.</summary>
         static void MakeProject(Form1 form)
         {

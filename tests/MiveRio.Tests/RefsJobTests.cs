@@ -101,11 +101,7 @@ namespace MiveRio.Tests
                 var codes = Pick<ViewTableCodeForm>(form, "toolStripMenuItem_Codes");
                 // Each toolbar button shows an image (a placeholder) where it can be clicked.
                 Assert.All(Get<ToolStrip>(codes, "toolStrip1").Items.Cast<ToolStripItem>(), b => Assert.NotNull(b.Image));
-                Answering(() => Hit(codes, "OpentoolStripButton"), f =>
-                {
-                    Controls(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                    Press("Open")(f);
-                });
+                Answering(() => Hit(codes, "OpentoolStripButton"), Choose(file, "Open"));
                 Assert.Equal(new[] { "110", "130" }, Column(codes, "dataGridViewAlarms", 1));
             }
         }
