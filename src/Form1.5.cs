@@ -459,9 +459,9 @@ namespace MiveRio
 
             // Перечень загружаемых журналов
             string[] MyPath_File = new[] { string.Empty, string.Empty, string.Empty, string.Empty, string.Empty };
-            MyPath_File[0] = this.MyPathDataMonth + @"\" + twodaydat.Day.ToString() + ".txt";
-            MyPath_File[1] = this.MyPathDataMonth + @"\" + dbyesterdaydat.Day.ToString() + ".txt";
-            MyPath_File[2] = this.MyPathDataMonth + @"\" + yesterdaydat.Day.ToString() + ".txt";
+            MyPath_File[0] = pathPcnData + @"\" + twodaydat.Year.ToString() + @"\" + twodaydat.Month.ToString() + @"\" + twodaydat.Day.ToString() + ".txt";
+            MyPath_File[1] = pathPcnData + @"\" + dbyesterdaydat.Year.ToString() + @"\" + dbyesterdaydat.Month.ToString() + @"\" + dbyesterdaydat.Day.ToString() + ".txt";
+            MyPath_File[2] = pathPcnData + @"\" + yesterdaydat.Year.ToString() + @"\" + yesterdaydat.Month.ToString() + @"\" + yesterdaydat.Day.ToString() + ".txt";
             MyPath_File[3] = this.MyPathDataMonth + @"\" + todaydat.Day.ToString() + ".txt";
 
             long items = 0;
@@ -1012,12 +1012,12 @@ namespace MiveRio
             if (retmes[0] != string.Empty)
             {
                 this.NumberAccount = retmes[0];
+                this.NumberGroup = retmes[4];
+                this.NumberZone = retmes[5];
             }
             this.NumberChanel = retmes[1];
             this.KlasificatorEvent = retmes[2];
             this.NumberEvent = retmes[3];
-            this.NumberGroup = retmes[4];
-            this.NumberZone = retmes[5];
 
             // Group
             tag = "Group";

@@ -91,7 +91,7 @@ namespace MiveRio
         {
             int index = -1;
             int i = 0;
-            while ((indexppkp[i] >= 0) && (i < indexppkp.Length) && (index < 0))
+            while ((i < indexppkp.Length) && (indexppkp[i] >= 0) && (index < 0))
             {
                 if (shmdet[indexppkp[i]].ObjectNumber == NumObject)
                 {
@@ -347,7 +347,7 @@ namespace MiveRio
                 StopReceive();
             }
             //проверка порта
-            CheckUdpPort(textBox_Port.Text);
+            CheckUdpPort(textBox_ClientPort.Text);
             //перезапуск приема
             if (MonitoringStart)
             {
@@ -363,11 +363,12 @@ namespace MiveRio
             int portClient = CheckUdpPort(textBox_ClientPort.Text);
             //проверка IP адреса
             string localSend = CheckIPAddress(IPSender);
-            UdpClient client = new UdpClient(portClient);
+            UdpClient client = null;
             System.Net.IPEndPoint iPEndPointSend = new System.Net.IPEndPoint(IPAddress.Parse(localSend), portReceive);
             System.Net.IPEndPoint iPEndPointReceive = new System.Net.IPEndPoint(IPAddress.Parse(localSend), portSend);
             try
             {
+                client = new UdpClient(portClient);
                 string txt = textSend; //message to be sent as a string
                 Byte[] buf = System.Text.Encoding.ASCII.GetBytes(txt);
                 int bytesSent = client.Send(buf, buf.Length, iPEndPointSend);
@@ -383,10 +384,12 @@ namespace MiveRio
             catch (Exception e)
             {
                 string s = e.Message; //error message
+                WriteTolistBoxError(s);
             }
             finally
             {
-                client.Close();//освобождение памяти
+                if (client != null)
+                    client.Close();//освобождение памяти
             }
 
         }
@@ -474,7 +477,7 @@ namespace MiveRio
         port=1,2,3 speed=0,1,2,3, askСообщ=0/1, ereСообщ=0/1*/
         private string FormationParamPort(bool AscMessage, bool frmPortClose)
         {
-            string paramPort = comboBox_Port.SelectedItem.ToString() + "." +
+            string paramPort = Convert.ToString(comboBox_Port.SelectedItem) + "." + //без COM портов - пустое имя
                          comboBox_BaundRate.SelectedItem.ToString() + "." +
                          Convert.ToChar(strEnd).ToString() + "." +
                          Convert.ToChar(strACK).ToString() + "." +
@@ -965,6 +968,13 @@ namespace MiveRio
                 {
                     string message = null;
                     NetworkStream stream = clients[(int)num].GetStream();
+                    //клиент отключился - освобождение клиента и конец потока
+                    if (clients[(int)num].Client.Poll(0, SelectMode.SelectRead) && clients[(int)num].Available == 0)
+                    {
+                        clients[(int)num].Close();
+                        clients[(int)num] = null;
+                        break;
+                    }
 
                     //receive the message from remoute client 
                     while (stream.DataAvailable)
@@ -987,7 +997,6 @@ namespace MiveRio
                         textLatest = message;
                         textBox_Address.Text = textAddressLatest;
                         textBox.Text = textLatest;
-                        tcp_objectnum = (int)num;
                         this.Invoke(new UpdateReceiveDisplayDelegate(
                         UpdateReceiveDisplay), new object[] { (int)num,
                         "  IP=" + ipAddress +" | Port=" + ipPort + " | in message: " + message +
@@ -1014,6 +1023,7 @@ namespace MiveRio
         {
             DateTime dT = DateTime.Now;
             string s = dT.Date.ToShortDateString() + " " + dT.ToLongTimeString();
+            tcp_objectnum = clientnum; //ответ - клиенту этого сообщения
             int Count = ListTCPServer.Count + 1; //кол. сообщений
             ListTCPServer.Add(Count + "| " + clientnum + " |" + s + " |" + message + "    ");
             string[] outstring1 = message.Split(new char[] { '=', ':', '|' },

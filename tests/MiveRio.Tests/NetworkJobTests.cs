@@ -57,13 +57,14 @@ namespace MiveRio.Tests
             return form;
         }
 
-        static Form1 Monitor(int udp, int tcp)
+        static Form1 Monitor(int udp, int tcp, bool com = true)
         {
             Form1 form = Project();
             Get<TextBox>(form, "textBox_Port").Text = udp + "";
             Get<TextBox>(form, "textBox_PortTCP").Text = tcp + "";
             Get<TextBox>(form, "textBox_ClientPort").Text = FreePort() + "";
-            Get<ComboBox>(form, "comboBox_Port").SelectedItem = "/dev/ttyS0";
+            if (com) Get<ComboBox>(form, "comboBox_Port").SelectedItem = "/dev/ttyS0";
+            else Get<ComboBox>(form, "comboBox_Port").Items.Clear(); // as filled on a machine without serial ports
             Click(form, "toolStripButtonPlayStop");
             Bound(form, null);
             return form;
@@ -105,7 +106,7 @@ namespace MiveRio.Tests
         static void Ip(string args) { using (var p = Process.Start(new ProcessStartInfo("ip", args) { UseShellExecute = false })) p.WaitForExit(5000); }
 
         [Fact]
-        public void PlayStartsUdpTcpAndComPortAndStopEndsThemEvenWithTheTcpPortBusy()
+        public void PlayStartsUdpTcpAndComPortAndStopEndsThemEvenWithTheTcpPortBusyOrNoComPorts()
         {
             using (Form1 form = Start())
             {
@@ -127,6 +128,31 @@ namespace MiveRio.Tests
                     }
                     finally { Halt(form); }
             busy.Stop();
+            using (Form1 form = Monitor(FreePort(), FreePort(), false))
+                try
+                {
+                    Assert.True(form.MonitoringStart && Get<bool>(form, "startUDP_Server") && Get<bool>(form, "startTCP_Server"));
+                    Play(form, Press("Yes"));
+                    Assert.False(form.MonitoringStart || Get<bool>(form, "startUDP_Server") || Forms("PcnSerialPortForm").Any());
+                }
+                finally { Halt(form); }
+        }
+
+        [Fact]
+        public void TcpClientThatHasGoneGetsItsAckAndIsLetGo()
+        {
+            int tcp = FreePort();
+            using (Form1 form = Monitor(FreePort(), tcp))
+            using (var client = new TcpClient("127.0.0.1", tcp))
+                try
+                {
+                    client.GetStream().Write(Encoding.ASCII.GetBytes("5010 180002E11001003\x14"), 0, 21);
+                    client.Client.Shutdown(SocketShutdown.Send);
+                    Func<string> read = () => Wait(() => client.Client.Poll(0, SelectMode.SelectRead) ? 1 : 0, b => client.GetStream().Read(b, 0, b.Length));
+                    Assert.Equal("\x06", read());
+                    Assert.Equal("", read()); // the server closed its end
+                }
+                finally { Halt(form); }
         }
 
         // The ACK also goes to the program's own port on the sender's address: the peer needs its own network namespace.
@@ -211,7 +237,7 @@ namespace MiveRio.Tests
         {
             OverTcp((form, ask) =>
             {
-                foreach (string code in new[] { "000200113001001", "1130" }) // a 4-character code keeps TransmCode's account
+                foreach (string code in new[] { "000200113001001", "1130" }) // a 4-character code keeps TransmCode's account, group and zone
                     Assert.Equal("<AlarmResponse><Ref>7</Ref><Status>0</Status><Info></Info></AlarmResponse>",
                         ask("<AlarmRequest><Ref>7</Ref><TransmType>SOS</TransmType><TransmCode>2</TransmCode><EventCode>" + code + "</EventCode></AlarmRequest>"));
                 Assert.Equal("\x06", ask("5010 180002E11001003\x14"));
@@ -219,7 +245,8 @@ namespace MiveRio.Tests
                 Assert.Equal("\x06", ask("hello"));
                 Assert.StartsWith(">>12000601", ask(">>120$11"));
                 Tick(form);
-                Assert.Equal(2, Rows(form, "dataGridViewR").Count(r => r.Contains("|0002|Object 0002 (SOS)|E130|")));
+                foreach (string gz in new[] { "01|001", "000|0000" })
+                    Assert.Single(Rows(form, "dataGridViewR"), r => r.Contains("|0002|Object 0002 (SOS)|E130|" + gz + "|"));
                 Assert.Contains("|0002|Object 0002|E110|01|003|Fire|", Rows(form, "dataGridViewR")[0]);
                 Assert.Single(Rows(form, "dataGridViewM"), r => r.Contains("|t   (L=1)|"));
                 Assert.Contains(Get<ArrayList>(form, "List_ErrorTCP").Cast<string>(), e => e.Contains("| hello   (L=5) |"));
