@@ -117,9 +117,9 @@ namespace MiveRio
             int il = toolStripComboBox_Lenguage_1.SelectedIndex;
             int i = FindFreeNumber(indexppkp);
 
+            // FindFreeNumber has already put i into the first free entry of indexppkp.
             if (i >= 0 && i < MaxCountObjects)
             {
-                indexppkp[i] = i;
                 IWin32Window owner = panelConteiner;
                 shmdet[i] = new ppkp();
                 shmdet[i]._SequencelNumber = i;  //производим привязку к списку меток устройств
@@ -275,18 +275,21 @@ namespace MiveRio
             // that position.
             int i = indexppkp[index];
             shmdet[i].Visible = false;
+            shmdet[i].Dispose();
+            ttppkp[i].Dispose();
             shmdet[i] = null;
             ttppkp[i] = null;
             indexppkp[index] = -1;
             // Shifts the tail left so that used entries stay packed in front of the first -1,
             // which every loop over indexppkp treats as the end. It stops after copying that -1
-            // in.
+            // in. A full map has no -1 to copy, so its last entry is freed after the loop.
             for (int k = index; k < indexppkp.Length - 1; k++)
             {
                 indexppkp[k] = indexppkp[k + 1];
                 if (indexppkp[k + 1] == -1)
                     break;
             }
+            indexppkp[indexppkp.Length - 1] = -1;
             FormationMapPlan_ppkp();
         }
         #endregion
@@ -313,11 +316,10 @@ namespace MiveRio
         {
             int il = toolStripComboBox_Lenguage_1.SelectedIndex;
             int i = FindFreeNumber(indextb);
-            // Only FindFreeNumber bounds text labels. There is no MaxCountObjects check here as
-            // there is for devices.
+            // Only FindFreeNumber bounds text labels, and it has already put i into the first free
+            // entry of indextb. There is no MaxCountObjects check here as there is for devices.
             if (i >= 0)
             {
-                indextb[i] = i;
                 tb[i] = new MyTextBox();
                 tb[i]._SerialNum = i;
                 tb[i].Name = "TextBox";
@@ -392,11 +394,13 @@ namespace MiveRio
             tb[i].Visible = false;
             tb[i] = null;
             indextb[index] = -1;
-            // Shifts the whole tail left by one so that used entries stay packed at the front.
+            // Shifts the whole tail left by one so that used entries stay packed at the front,
+            // and frees the last entry.
             for (int k = index; k < indextb.Length - 1; k++)
             {
                 indextb[k] = indextb[k + 1];
             }
+            indextb[indextb.Length - 1] = -1;
             FormationMapPlanLabel();
         }
         #endregion
@@ -573,8 +577,9 @@ namespace MiveRio
         private void panelDragDrop(object sender, DragEventArgs e)
         {
             // The plan selected at drop time becomes the z-index of whatever is created next. It
-            // is read before the window-state check.
-            zindex = listBox1.SelectedIndex;
+            // is read before the window-state check. With no plan selected, the plan shown last
+            // (set by SelectPlan) stays.
+            if (listBox1.SelectedIndex >= 0) zindex = listBox1.SelectedIndex;
             if (WindowState == FormWindowState.Normal)
             {
                 // AddTextBox is raised by TextBoxMouseDown, so a drag that starts at the text tool

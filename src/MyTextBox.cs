@@ -142,8 +142,8 @@ namespace MiveRio
                 if (e.Button == MouseButtons.Right)
                 {
 
-                    FontDialog fd = new FontDialog();
-                    if (fd.ShowDialog(this) == DialogResult.OK) Font = fd.Font;
+                    using (FontDialog fd = new FontDialog())
+                        if (fd.ShowDialog(this) == DialogResult.OK) Font = fd.Font;
                 }
             }
         }

@@ -400,6 +400,8 @@ namespace MiveRio
                     // size from the new Width.
                     Width= formPropert.widthppkp;
                     Height=formPropert.heightppkp;
+                    _Width = Width;
+                    _Height = Height;
                     _DelPPKP = (bool)formPropert.DelPPKP;
                     // The callback receives "True|<sequence number>|<delete flag>". newWindowForm
                     // is still true on this path. _SequencelNumber identifies which marker was
@@ -408,7 +410,7 @@ namespace MiveRio
 
                     CallBackMy.callbackEventHandlerPPKP(b);
                 }
-                base.OnMouseClick(e);
+                formPropert.Dispose();
 
             }
             // In monitoring mode any mouse button opens the details view.
@@ -449,6 +451,7 @@ namespace MiveRio
                     viewobject._Zone = _Zone;
                     viewobject._TypePPKP = _TypePPKP;
                     viewobject.ShowDialog();
+                    viewobject.Dispose();
                     Application.DoEvents();
                    
                 }
@@ -477,22 +480,22 @@ namespace MiveRio
              // inside the panel.
              if (Width > 17 && Width <= 50)
              {
-                 myPen = new Pen(Color.Blue, 2f);
+                 myPen.Width = 2f;
                  offset = 2;
              }
              if (Width > 50 && Width <= 70)
              {
-                 myPen = new Pen(Color.Blue, 3f);
+                 myPen.Width = 3f;
                  offset = 3;
              }
              if (Width > 70)
              {
-                 myPen = new Pen(Color.Blue, 4f);
+                 myPen.Width = 4f;
                  offset = 5;
              }
              if (Width <= 17)
              {
-                 myPen = new Pen(Color.Blue, 1f); 
+                 myPen.Width = 1f;
                   
              }
             
@@ -522,8 +525,8 @@ namespace MiveRio
                     PointF p33 = new PointF(wf / 2, hf);
                     PointF p44 = new PointF(wf, hf);
                     PointF[] curvecurvePoints = { p11, p22, p33, p44 };
-                    SolidBrush blueBrush = new SolidBrush(Color.Blue);
-                    g.FillPolygon(blueBrush, curvecurvePoints);
+                    using (SolidBrush blueBrush = new SolidBrush(Color.Blue))
+                        g.FillPolygon(blueBrush, curvecurvePoints);
                     break;
 
                 default:
@@ -537,11 +540,12 @@ namespace MiveRio
                     // centre–top-right–bottom-right.
                     PointF point4 = new PointF(wf / 2 - offset, hf / 2);
                     PointF[] curvePoints = { point1, point2, point3, point4 };
-                    SolidBrush blue = new SolidBrush(Color.Blue);
-                    g.FillPolygon(blue, curvePoints);
+                    using (SolidBrush blue = new SolidBrush(Color.Blue))
+                        g.FillPolygon(blue, curvePoints);
                     break;
 
             }
+            myPen.Dispose();
         
             base.OnPaint(e);
         

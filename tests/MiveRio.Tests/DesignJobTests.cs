@@ -152,20 +152,31 @@ namespace MiveRio.Tests
 
                 ToolTip tip = Get<ToolTip[]>(form, "ttppkp")[Get<int>(first, "_SequencelNumber")];
                 string was = "Boiler";
-                // Each edit shows the current values and puts the new ones in the tooltip.
+                int width = 30;
+                // Each edit shows the current values and puts the new ones, size too, in the tooltip and marker.
                 foreach (string name in new[] { "Boiler room", "Boiler hall" })
                 {
-                    var seen = Answering(() => Call(first, "OnMouseClick", Mouse(R, 2, 2)), Name(name, "addDetectorbutton"));
+                    var seen = Answering(() => Call(first, "OnMouseClick", Mouse(R, 2, 2)),
+                        f => { Find<ListBox>(f, "widhtPPKPlistBox").SelectedItem = width.ToString(); Name(name, "addDetectorbutton")(f); });
                     Assert.Contains(was + " ", seen[0]);
                     Assert.Equal(name, Get<string>(first, "ObjectName"));
+                    Assert.Equal(width, Call(first, "GetWidth"));
                     Assert.Contains(name + "\n", tip.GetToolTip(first));
                     Assert.Contains("Device=Elverel-1/2", tip.GetToolTip(first));
                     was = name;
+                    width += 20;
                 }
-                Answering(() => Call(second, "OnMouseClick", Mouse(R, 2, 2)), f => Find<Button>(f, "button_Delete").PerformClick());
+                Action<Form> delete = f => Find<Button>(f, "button_Delete").PerformClick();
+                Answering(() => Call(second, "OnMouseClick", Mouse(R, 2, 2)), delete);
                 Assert.DoesNotContain(second, Get<Panel[]>(form, "shmdet"));
                 // The deleted number is free again.
-                Assert.Equal("0002", Get<string>(AddMarker(form, "Fan"), "ObjectNumber"));
+                Panel fan = AddMarker(form, "Fan");
+                Assert.Equal("0002", Get<string>(fan, "ObjectNumber"));
+                // The first one deleted, a new one takes its slot and the others are still found.
+                Answering(() => Call(first, "OnMouseClick", Mouse(R, 2, 2)), delete);
+                AddMarker(form, "Gate");
+                Answering(() => Call(fan, "OnMouseClick", Mouse(R, 2, 2)), delete);
+                Assert.Equal(new[] { "Gate" }, Get<Panel[]>(form, "shmdet").Where(m => m != null).Select(m => Get<string>(m, "ObjectName")));
             }
         }
 
@@ -190,9 +201,12 @@ namespace MiveRio.Tests
         {
             using (Form1 form = Designing())
             {
+                // No plan selected in the list: the label goes on the plan shown.
+                Get<ListBox>(form, "listBox1").SelectedIndex = -1;
                 Set(form, "AddTextBox", true);
                 Drop(form, Color.White);
                 TextBox label = Get<TextBox[]>(form, "tb").Single(t => t != null);
+                Assert.Equal(0, Get<int>(label, "_ZIndex"));
                 label.Text = "Hall";
                 Point at = label.Location;
                 Drag(label, 10, 20);
@@ -205,8 +219,16 @@ namespace MiveRio.Tests
                     Press("OK")(f);
                 });
                 Assert.Equal("16 Bold", label.Font.Size + " " + label.Font.Style);
+                // A second label; the first deleted, a third takes its slot, and the second is still found.
+                Set(form, "AddTextBox", true);
+                Drop(form, Color.White);
+                TextBox second = Get<TextBox[]>(form, "tb")[1];
                 Answering(() => Call(label, "OnMouseDoubleClick", Mouse(L, 5, 5)), Press("Yes"));
-                Assert.All(Get<TextBox[]>(form, "tb"), Assert.Null);
+                Set(form, "AddTextBox", true);
+                Drop(form, Color.White);
+                TextBox third = Get<TextBox[]>(form, "tb")[0];
+                Answering(() => Call(second, "OnMouseDoubleClick", Mouse(L, 5, 5)), Press("Yes"));
+                Assert.Equal(new[] { third }, Get<TextBox[]>(form, "tb").Where(t => t != null));
             }
         }
     }
