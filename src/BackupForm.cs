@@ -190,6 +190,7 @@ namespace MiveRio
             int bad_folder = 0;
             try
             {
+                System.IO.Directory.CreateDirectory(backup_dir);
                 foreach (System.IO.DirectoryInfo d in reserv_dir.GetDirectories())
                 {
                     // This name is checked at every depth, so any subfolder with that name is
@@ -231,13 +232,14 @@ namespace MiveRio
                         }
                     }
                 }
-                // Each recursive call sets this label itself; the outermost call writes last, so
-                // its outcome is what stays on screen.
+                // Each recursive call sets this label itself; the outermost call writes last, and a
+                // failure below is passed up to it, so its outcome is what stays on screen.
                 this.label_Result.Text = FindDictionaryString("The reserve printing-down of data came to an end successfully", this._il);
                 this.label_Result.BackColor = Color.PowderBlue;
             }
             catch
             {
+                if (source_dir != _path) throw;
                 this.label_Result.Text = FindDictionaryString("The reserve printing-down of data came to an end abortively", this._il);
                 this.label_Result.BackColor = Color.Tomato;
             }
@@ -251,9 +253,11 @@ namespace MiveRio
         private void button_begin_Click(object sender, EventArgs e)
         {
             this.label_Result.Text = "";
-            // The target is FolderBackup, not the textbox text. Comparing it with _path stops the
-            // delete steps from emptying the data folder itself.
-            if (this.FolderBackup != this._path && this.FolderBackup != null && this.FolderBackup != "")
+            // The target is FolderBackup, not the textbox text. The delete steps empty it, so it
+            // must not be the data folder, hold it, or lie in it outside the backup folder.
+            if (this.FolderBackup != this._path && this.FolderBackup != null && this.FolderBackup != ""
+                && !Inside(this._path, this.FolderBackup)
+                && (!Inside(this.FolderBackup, this._path) || Inside(this.FolderBackup, this._path + "\\" + this._fileNameBackup)))
             {
                 // The order matters: top-level files, then files in subfolders, then the empty
                 // subfolders, and only then the copy.
@@ -262,6 +266,14 @@ namespace MiveRio
                 delete_AllFolder(this.FolderBackup);
                 perebor_updates(this._path, this.FolderBackup);
             }
+        }
+        // True when folder is parent or lies in it; both are compared as full paths ending in one
+        // separator, so "D:\Data2" is not taken as lying in "D:\Data".
+        private static bool Inside(string folder, string parent)
+        {
+            string f = System.IO.Path.GetFullPath(folder).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            string p = System.IO.Path.GetFullPath(parent).TrimEnd('\\', '/') + System.IO.Path.DirectorySeparatorChar;
+            return f.StartsWith(p, StringComparison.OrdinalIgnoreCase);
         }
         private void InitializeFolderBrowserDialog1()
         {
@@ -310,7 +322,7 @@ namespace MiveRio
             this.openFileDialog1.Title = FindDictionaryString("Reserve Copy of data", this._il);          
             this.openFileDialog1.FileName = FindDictionaryString("Reserve_Copy_" + "MiveRio", this._il) + "__" + yyyy + "_" + mm + "_" + rr;
             this.openFileDialog1.InitialDirectory = FindDictionaryString("Reserve_Copy_" + "MiveRio", this._il) + "__" + yyyy + "_" + mm + "_" + rr;
-            if (this.openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.Yes && this.openFileDialog1.FileName != null && this.openFileDialog1.FileName != "")
+            if (this.openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK && this.openFileDialog1.FileName != null && this.openFileDialog1.FileName != "")
             {
                 this.FolderBackup = this.openFileDialog1.FileName;
                 if (!System.IO.Directory.Exists(this.FolderBackup))

@@ -333,6 +333,8 @@ namespace MiveRio
             saveFileDialog1.Title = FindDictionaryString("Save of codes in a file", _il);
             // The date parts are not zero-padded, so month 3 appears as "_3_".
             saveFileDialog1.FileName = FindDictionaryString("Codes", _il) + "_Elverel-__" + dt.Year + "_" + dt.Month + "_" + dt.Day + "_" + dt.Hour + "_" + dt.Minute;
+            // A cancelled dialog leaves no name, so an earlier save's file is not written again.
+            fileNameCodesXml = null;
             if ((saveFileDialog1.ShowDialog() == DialogResult.OK) &&
                 (saveFileDialog1.FileName != ""))
             {
@@ -348,6 +350,7 @@ namespace MiveRio
             saveFileDialog1.Filter = FindDictionaryString("File", _il) + " (*.dat;.dat;*dat)|*.dat;*dat;*.dat";
             saveFileDialog1.Title = FindDictionaryString("Save of codes in a file", _il);
             saveFileDialog1.FileName = FindDictionaryString("Codes", _il) + "_Elverel-__" + dt.Year + "_" + dt.Month + "_" + dt.Day + "_" + dt.Hour + "_" + dt.Minute;
+            fileNameCodesXml = null;
             if ((saveFileDialog1.ShowDialog() == DialogResult.OK) &&
                 (saveFileDialog1.FileName != ""))
             {
@@ -410,8 +413,8 @@ namespace MiveRio
 
         private void toolStripButton_Save_Click(object sender, EventArgs e)
         {
-            // The dialog runs first and sets fileNameCodesXml. The export runs only if there is at
-            // least one grid row.
+            // The dialog runs first and sets fileNameCodesXml, or clears it when cancelled. The
+            // export runs only if there is at least one grid row.
             InitializeObjectsSaveFileDialog1();
             int CountRows = dataGridViewAlarms.RowCount;
             if (CountRows > 0)
@@ -609,9 +612,8 @@ namespace MiveRio
                         File.Delete(fn);
                     }
                     // The append flag has no effect because any existing file was moved or deleted
-                    // just above. Encoding.Default is the system ANSI code page, while
-                    // ReadCodeContactID reads with code page 1251.
-                    using (StreamWriter sw = new StreamWriter(fn, writeFile, Encoding.Default))
+                    // just above. Code page 1251, as ReadCodeContactID here and in Form1 reads it.
+                    using (StreamWriter sw = new StreamWriter(fn, writeFile, Encoding.GetEncoding(1251)))
                     {
                         for (int i = 0; i < str.Length; i++)
                         {
@@ -651,35 +653,36 @@ namespace MiveRio
                     // The list is cleared so that each load starts from an empty table.
                     arrayCodeContactID.Clear();
 
-                    StreamReader sr = new StreamReader(fn, Encoding.GetEncoding(1251));
-                    string line = "";
-                    // Reading stops at end of file or when a line's first field, trimmed and
-                    // lower-cased at the bottom of the loop, equals "#end configuration". Anything
-                    // after that marker is never read.
-                    while (line != null && line != "#end configuration")
+                    using (StreamReader sr = new StreamReader(fn, Encoding.GetEncoding(1251)))
                     {
-                        line = sr.ReadLine();
-                        string[] strLine;
-                        string testLine;
-                        if (line != null)
+                        string line = "";
+                        // Reading stops at end of file or when a line's first field, trimmed and
+                        // lower-cased at the bottom of the loop, equals "#end configuration". Anything
+                        // after that marker is never read.
+                        while (line != null && line != "#end configuration")
                         {
-                            // Lines are split with empty entries removed, so a saved line like
-                            // "P|C|D0|D1|D2|Pr|G|" yields exactly 7 parts even with its trailing
-                            // '|'. A line with any empty field yields fewer than 7 parts and is
-                            // dropped.
-                            strLine = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
-                            if (strLine.Length == 0) { continue; }
-                            testLine = strLine[0].Substring(0, 1);
-                            // Lines whose first character is '#' are skipped. This covers the
-                            // header written by SaveAlarmType.
-                            if (strLine.Length == 7 && testLine != "#")
+                            line = sr.ReadLine();
+                            string[] strLine;
+                            string testLine;
+                            if (line != null)
                             {
-                                arrayCodeContactID.Add(strLine[0] + "|" + strLine[1] + "|" + strLine[2] + "|" + strLine[3] + "|" + strLine[4] + "|" + strLine[5] + "|" + strLine[6]);
+                                // Lines are split with empty entries removed, so a saved line like
+                                // "P|C|D0|D1|D2|Pr|G|" yields exactly 7 parts even with its trailing
+                                // '|'. A line with any empty field yields fewer than 7 parts and is
+                                // dropped.
+                                strLine = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                                if (strLine.Length == 0) { continue; }
+                                testLine = strLine[0].Substring(0, 1);
+                                // Lines whose first character is '#' are skipped. This covers the
+                                // header written by SaveAlarmType.
+                                if (strLine.Length == 7 && testLine != "#")
+                                {
+                                    arrayCodeContactID.Add(strLine[0] + "|" + strLine[1] + "|" + strLine[2] + "|" + strLine[3] + "|" + strLine[4] + "|" + strLine[5] + "|" + strLine[6]);
+                                }
+                                line = strLine[0].Trim().ToLower();
                             }
-                            line = strLine[0].Trim().ToLower();
                         }
                     }
-                    sr.Close();
                     // CodeContactID is replaced only when the file exists. The new table is then
                     // handed on through the delegate.
                     CodeContactID = arrayCodeContactID.ToArray(typeof(string)) as string[];

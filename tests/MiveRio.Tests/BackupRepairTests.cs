@@ -88,6 +88,31 @@ namespace MiveRio.Tests
         }
 
         [Fact]
+        public void BackupReportsAFileItCouldNotCopyAndKeepsTheDataFromATargetHoldingIt()
+        {
+            string data = Path.Combine(root, "Objects"), file = Path.Combine(data, "Log", "a.txt");
+            Directory.CreateDirectory(Path.Combine(data, "Log"));
+            File.WriteAllText(file, "data");
+            using (var backup = new BackupForm(new[] { "x;y;z" }))
+            {
+                SetNames(backup);
+                backup._path = data;
+                backup.Show();
+                Application.DoEvents();
+                using (File.Open(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    Find<Button>(backup, "button_begin").PerformClick();
+                }
+                Assert.Equal("The reserve printing-down of data came to an end abortively", Find<Label>(backup, "label_Result").Text);
+                // The folder picked holds the data folder.
+                Form1Harness.Get<FolderBrowserDialog>(backup, "folderBrowserDialog1").SelectedPath = root;
+                Form1Harness.Answering(() => Find<Button>(backup, "button_path").PerformClick(), Form1Harness.Press("OK"));
+                Find<Button>(backup, "button_begin").PerformClick();
+            }
+            Assert.Equal("data", File.ReadAllText(file));
+        }
+
+        [Fact]
         public void RestoreFromAnEmptyOrMissingFolderChangesNothingAndReports()
         {
             string contact = Path.Combine(root, "Contact-ID.dat");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using static MiveRio.Tests.Form1Harness;
@@ -83,19 +84,22 @@ namespace MiveRio.Tests
                 var codes = Pick<ViewTableCodeForm>(form, "toolStripMenuItem_Codes");
                 var label = Get<ToolStripStatusLabel>(codes, "toolStripStatusLabel_Account");
                 string count = label.Text;
-                Get<DataGridView>(codes, "dataGridViewAlarms").Rows.Cast<DataGridViewRow>().First(r => "130".Equals(r.Cells[1].Value)).Cells[2].Value = "Edited";
+                Get<DataGridView>(codes, "dataGridViewAlarms").Rows.Cast<DataGridViewRow>().First(r => "130".Equals(r.Cells[1].Value)).Cells[2].Value = "Взлом";
                 Hit(codes);
-                Call(codes, "ReadCodeContactID", Path.Combine(Dir, "Prog", "Contact-ID.dat"));
-                Assert.Contains("Edited", Column(codes, "dataGridViewAlarms", 2));
+                string file = Path.Combine(Dir, "Prog", "Contact-ID.dat");
+                // Written in code page 1251, as the shipped file is and as every reader reads it.
+                Assert.Contains("|130|Взлом|", Encoding.GetEncoding(1251).GetString(File.ReadAllBytes(file)));
+                Call(codes, "ReadCodeContactID", file);
+                Assert.Contains("Взлом", Column(codes, "dataGridViewAlarms", 2));
                 Assert.Equal(count, label.Text);
             }
         }
 
         [Fact]
-        public void CodeLoadButtonReadsAFileWithABlankLine()
+        public void CodeLoadButtonReadsAFileWithABlankOrSeparatorLine()
         {
             string file = Path.Combine(Dir, "blank.dat");
-            File.WriteAllLines(file, new[] { "5|110|Fire|F|F|1|2|", "", "5|130|Burglary|B|B|4|2|", "#end configuration" });
+            File.WriteAllLines(file, new[] { "5|110|Fire|F|F|1|2|", "", "|||", "5|130|Burglary|B|B|4|2|", "#end configuration" });
             using (Form1 form = Start())
             {
                 var codes = Pick<ViewTableCodeForm>(form, "toolStripMenuItem_Codes");
@@ -103,6 +107,21 @@ namespace MiveRio.Tests
                 Assert.All(Get<ToolStrip>(codes, "toolStrip1").Items.Cast<ToolStripItem>(), b => Assert.NotNull(b.Image));
                 Answering(() => Hit(codes, "OpentoolStripButton"), Choose(file, "Open"));
                 Assert.Equal(new[] { "110", "130" }, Column(codes, "dataGridViewAlarms", 1));
+            }
+        }
+
+        [Fact]
+        public void CodeXmlSaveCancelledAfterASaveWritesNoFile()
+        {
+            string file = Path.Combine(Dir, "codes.xml");
+            using (Form1 form = Start())
+            {
+                var codes = Pick<ViewTableCodeForm>(form, "toolStripMenuItem_Codes");
+                Answering(() => Hit(codes, "toolStripButton_Save_xml"), Choose(file, "Save"));
+                Assert.True(File.Exists(file));
+                File.Delete(file);
+                Answering(() => Hit(codes, "toolStripButton_Save_xml"), Press("Cancel"), Press("OK"));
+                Assert.False(File.Exists(file));
             }
         }
 
