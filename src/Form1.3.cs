@@ -198,7 +198,7 @@ namespace MiveRio
                                     {
                                         NamePlan[i, 0] = NamePlan[i + 1, 0];
                                         NamePlan[i, 1] = NamePlan[i + 1, 1];
-                                        
+                                        StatusPlan[i] = StatusPlan[i + 1];
                                         Plan[i] = Plan[i + 1];
                                         listBox1.Items.Add(NamePlan[i, 0]);
                                     }
@@ -410,8 +410,7 @@ namespace MiveRio
                        listBox2.Items.Clear();
                    }
                    // ObjectColor[y] pairs with listBox2 item y, and listBox2_DrawItem reads it by
-                   // the item index. If the plan has no markers, both keep the previous plan's
-                   // contents.
+                   // the item index.
                    ObjectColor = new Color[s1.Length];
                    for (int y = 0; y < s1.Length; y++)
                    {
@@ -421,6 +420,12 @@ namespace MiveRio
                    }
                    
                    listBox2.EndUpdate();
+               }
+               else
+               {
+                   // A plan without markers shows an empty list.
+                   listBox2.Items.Clear();
+                   ObjectColor = new Color[0];
                }
 
            }
@@ -469,7 +474,7 @@ namespace MiveRio
        {           
 
                int i = 0;
-               while ((indexppkp[i] >= 0) && (i < indexppkp.Length))
+               while ((i < indexppkp.Length) && (indexppkp[i] >= 0))
                {
                    int BufIndex = indexppkp[i];
                    if (shmdet[BufIndex]._ZIndex == index)
@@ -496,7 +501,7 @@ namespace MiveRio
        {
 
            int i = 0;
-           while ((indextb[i] >= 0) && (i < indextb.Length))
+           while ((i < indextb.Length) && (indextb[i] >= 0))
            {
                int BufIndex = indextb[i];
                if (tb[BufIndex]._ZIndex == index)
@@ -588,7 +593,7 @@ namespace MiveRio
        private void ChangeZindexTextBox(int index)
        {
            int j = 0;
-           while ((indextb[j] >= 0) && (j < indextb.Length))
+           while ((j < indextb.Length) && (indextb[j] >= 0))
            {
                int BufIndex = indextb[j];
                // Labels on later plans move down one plan number. Labels on the deleted plan were
@@ -605,7 +610,7 @@ namespace MiveRio
        private void ChangeZindex_ppkp(int index)
        {
            int j = 0;
-           while ((indexppkp[j] >= 0) && (j < indexppkp.Length))
+           while ((j < indexppkp.Length) && (indexppkp[j] >= 0))
            {
                int BufIndex = indexppkp[j];
                // The same renumbering is applied to markers.
@@ -701,7 +706,7 @@ namespace MiveRio
            { 
               ChangeStatusPlan(index);          
            }
-           while ((indexppkp[i] >= 0) && (i < indexppkp.Length))
+           while ((i < indexppkp.Length) && (indexppkp[i] >= 0))
            {
                int BufIndex = indexppkp[i];
                shmdet[BufIndex].BackColor = shmdet[BufIndex]._Color;
@@ -938,11 +943,13 @@ namespace MiveRio
                // A 10 px status dot is drawn at the left edge, and the text starts 10 px to the
                // right of the item's left edge.
                Rectangle rc95 = new Rectangle(2, e.Bounds.Top + 2, 10, 10);
-               e.Graphics.FillEllipse(new System.Drawing.SolidBrush(myColor), rc95);
+               using (System.Drawing.SolidBrush dotBrush = new System.Drawing.SolidBrush(myColor))
+                   e.Graphics.FillEllipse(dotBrush, rc95);
 
                
                Font font = new Font(myFontFamily, fontSiz, System.Drawing.FontStyle.Bold);
                e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), font, myBrush, new RectangleF((float)e.Bounds.X + (float)rc95.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+               font.Dispose();
 
                e.DrawFocusRectangle();
                
@@ -998,6 +1005,10 @@ namespace MiveRio
                Font font = new Font(myFontFamily, fontSiz, System.Drawing.FontStyle.Bold);
               
                e.Graphics.DrawString(listBox2.Items[e.Index].ToString(), font, myBrush, (RectangleF)e.Bounds, StringFormat.GenericDefault);
+               font.Dispose();
+               // Brushes.Black is shared and is not disposed.
+               if (myBrush != Brushes.Black)
+                   myBrush.Dispose();
                e.DrawFocusRectangle();
 
            }

@@ -42,6 +42,22 @@ namespace MiveRio
 
             ReadFileDataPCN();
 
+            // Файл без планов не загружается, открытый проект остаётся
+            string[] MyArrayString = ReadBynaryProject(fn);
+            if (!Array.Exists(MyArrayString, s => s.StartsWith("plan|")))
+            {
+                if (System.IO.File.Exists(fn))
+                {
+                    MessageBox.Show(FindDictionaryString("Error of opening of file", _Lenguage),
+                        FindDictionaryString("Mistake of loading of the project", _Lenguage),
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+                Zstvk.Close();
+                this.Enabled = true;
+                this.UseWaitCursor = false;
+                return;
+            }
+
             // Удаление старого проекта
             DeleteAllPPKP();
             DeleteAllTextBoxLabel();
@@ -69,7 +85,6 @@ namespace MiveRio
             // Загрузка нового проекта
             MyPathImage = Path.Combine(Path.GetDirectoryName(fn), Path.GetFileNameWithoutExtension(fn));
             project_Name = fn;
-            string[] MyArrayString = ReadBynaryProject(fn);
             string LenghtMyArayx = MyArrayString[0];
             int maxNumber = MyArrayString.Length;
             DownloadProgectsForm DPF = new DownloadProgectsForm(Dictionary);
@@ -544,13 +559,13 @@ namespace MiveRio
             int maxNumber = 32;
             maxNumber += listBox1.Items.Count;
             int i1 = 0;
-            while ((indexppkp[i1] >= 0) && (i1 < indexppkp.Length))
+            while ((i1 < indexppkp.Length) && (indexppkp[i1] >= 0))
             {
                 i1++;
                 maxNumber++;
             }
             i1 = 0;
-            while ((indextb[i1] >= 0) && (i1 < indextb.Length))
+            while ((i1 < indextb.Length) && (indextb[i1] >= 0))
             {
                 i1++;
                 maxNumber++;
@@ -594,7 +609,7 @@ namespace MiveRio
             }
             i1 = 0;
             typeStrProject = "ppkp";
-            while ((indexppkp[i1] >= 0) && (i1 < indexppkp.Length))
+            while ((i1 < indexppkp.Length) && (indexppkp[i1] >= 0))
             {
                 int ppkp_er = indexppkp[i1];
                 string str1 = typeStrProject + "|" +
@@ -632,7 +647,7 @@ namespace MiveRio
             }
             i1 = 0;
             typeStrProject = "textbox";
-            while ((indextb[i1] >= 0) && (i1 < indextb.Length))
+            while ((i1 < indextb.Length) && (indextb[i1] >= 0))
             {
                 int tb_er = indextb[i1];
                 string sZorder = tb[tb_er]._ZIndex.ToString();
@@ -864,6 +879,7 @@ namespace MiveRio
         {
             int MyArrayLenght = 1;
             string[] MyArray = new string[MyArrayLenght];
+            MyArray[0] = "";
 
             if (System.IO.File.Exists(fn))
             {
@@ -873,7 +889,9 @@ namespace MiveRio
                 int K1 = 0;
                 while (MyString != null)
                 {
-                    MyString = rd1.ReadString();
+                    // Файл без метки конца читается до конца потока
+                    try { MyString = rd1.ReadString(); }
+                    catch (EndOfStreamException) { break; }
                     string[] MySplit = MyString.Split(new char[] { '|' });
                     if (MySplit[0] == "string project")
                     {

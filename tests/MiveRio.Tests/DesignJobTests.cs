@@ -90,8 +90,15 @@ namespace MiveRio.Tests
                 Assert.Equal(3, list.Items.Count);
                 list.SelectedIndex = 1;
                 Assert.Equal(Color.Red.ToArgb(), Rgb(panel.BackgroundImage));
+                AddMarker(form, "Boiler");
                 list.SelectedIndex = 2;
                 Assert.Equal(Color.Lime.ToArgb(), Rgb(panel.BackgroundImage));
+                // The object list shows the markers of the plan shown, and none on a plan without.
+                var objects = Get<ListBox>(form, "listBox2");
+                list.SelectedIndex = 1;
+                Assert.Equal(new[] { "0001" }, objects.Items.Cast<string>());
+                list.SelectedIndex = 2;
+                Assert.Empty(objects.Items);
             }
         }
 

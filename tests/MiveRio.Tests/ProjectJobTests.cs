@@ -25,7 +25,7 @@ namespace MiveRio.Tests
         {
             foreach (string d in new[] { Path.Combine(Dir, "Saved.Dir"), Path.Combine(Prog, "Test"), Path.Combine(Prog, "Project_PCN-Elverel") })
                 if (Directory.Exists(d)) Directory.Delete(d, true);
-            foreach (string f in new[] { "Test.pcnv", "Project_PCN-Elverel.pcnv", "Contact-ID.dat", "plan.jpg" })
+            foreach (string f in new[] { "Test.pcnv", "Broken.pcnv", "Project_PCN-Elverel.pcnv", "Contact-ID.dat", "plan.jpg" })
                 File.Delete(Path.Combine(Prog, f));
         }
 
@@ -96,6 +96,17 @@ namespace MiveRio.Tests
                 Assert.Equal("Enter the text", Get<TextBox[]>(form, "tb")[(int)Call(form, "buildTextBox")].Text);
                 Assert.NotNull(form.Plan[1]);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ZastavkaForm || f is WriteProgectsForm);
+
+                // An empty file is refused, and the open project stays and can be worked on.
+                string broken = Path.Combine(Prog, "Broken.pcnv");
+                File.WriteAllBytes(broken, new byte[0]);
+                // The splash window opens before the message.
+                seen = Answering(() => Click(form, "OpentoolStripButton"), Choose(broken, "Open"), f => { }, Press("OK"));
+                Assert.Contains(seen, s => s.Contains("Error of opening of file"));
+                Assert.Equal(2, plans.Items.Count);
+                Assert.Equal(2, Get<int[]>(form, "indexppkp").TakeWhile(i => i >= 0).Count());
+                Assert.True(form.Enabled);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is ZastavkaForm);
             }
         }
 
