@@ -726,7 +726,7 @@ namespace MiveRio
 
             bool bAppend = true;
 
-            using (System.IO.StreamWriter outputFile = new StreamWriter(fn, bAppend, Encoding.Default))
+            using (System.IO.StreamWriter outputFile = new StreamWriter(fn, bAppend, Encoding.GetEncoding(1251)))
             {
                 for (int m = 0; m < MyArray.Length; m++)
                 {

@@ -66,6 +66,8 @@ namespace MiveRio.Tests
                 Assert.True(File.Exists(Path.Combine(Dir, "Saved.Dir", f)), f);
             foreach (string f in new[] { "Project_PCN-Elverel.pcnv", "Project_PCN-Elverel/1.JPEG", "Contact-ID.dat" })
                 Assert.True(File.Exists(Path.Combine(Prog, f)), f);
+            // The code copy is written in code page 1251, as every reader reads it.
+            Assert.Contains("|110|Fire|Пожар|", System.Text.Encoding.GetEncoding(1251).GetString(File.ReadAllBytes(Path.Combine(Prog, "Contact-ID.dat"))));
         }
 
         [Fact]
