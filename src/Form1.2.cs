@@ -32,91 +32,93 @@ namespace MiveRio
                 {
                     // Encoding.Default is the machine's ANSI code page, so the file must be saved
                     // in that code page.
-                    StreamReader Account = new StreamReader(fn, System.Text.Encoding.Default);
-                    string strAC = "";
-
-
-                    // Ends at end of file or at the configuration end marker.
-                    while (strAC != null && strAC != "#end configuration")
+                    using (StreamReader Account = new StreamReader(fn, System.Text.Encoding.Default))
                     {
-                        strAC = Account.ReadLine();
+                        string strAC = "";
 
-                        if (strAC != null && strAC != "")
+
+                        // Ends at end of file or at the configuration end marker.
+                        while (strAC != null && strAC != "#end configuration")
                         {
-                            // Any mix of '|', ',' and ';' separates fields, and empty fields are
-                            // dropped. So "5||a" yields two fields, and a blank field shifts the
-                            // rest left and changes the count tested below.
-                            Parameters = strAC.Split(new char[] { '|', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
-                            // ------- if shape string
-                            string rShape = Parameters[0].Substring(0, 1);
+                            strAC = Account.ReadLine();
 
-
-                            // Only lines with exactly seven fields and a first field not starting
-                            // with '#' are taken. Other lines are skipped without an error entry.
-                            if (Parameters.Length == 7 && rShape != "#")
+                            if (strAC != null && strAC != "")
                             {
+                                // Any mix of '|', ',' and ';' separates fields, and empty fields are
+                                // dropped. So "5||a" yields two fields, and a blank field shifts the
+                                // rest left and changes the count tested below.
+                                Parameters = strAC.Split(new char[] { '|', ',', ';' }, StringSplitOptions.RemoveEmptyEntries);
+                                if (Parameters.Length == 0) { continue; }
+                                // ------- if shape string
+                                string rShape = Parameters[0].Substring(0, 1);
 
-                                string MyF = "";
 
-                                int hh=0;
-                                int ObjectIndex = 0;
-                                try
-                                {
-                                    ObjectIndex = Convert.ToInt32(Parameters[0]);
-                                }
-                                catch
-                                {
-                                    ObjectIndex = 0;
-                                }
-
-                                bool ExitInFor = false;
-                                // Object numbers must lie in 1..countAccount.Length-1. A
-                                // non-numeric first field became 0 above and is dropped here, as
-                                // is any out-of-range number, with no error recorded.
-                                if (ObjectIndex > 0 && ObjectIndex < this.countAccount.Length)
+                                // Only lines with exactly seven fields and a first field not starting
+                                // with '#' are taken. Other lines are skipped without an error entry.
+                                if (Parameters.Length == 7 && rShape != "#")
                                 {
 
-                                    // Linear scan over the numbers stored so far.
-                                    for (int i = 1; i < this.countAccount.Length; i++)
-                                    {
-                                        if (ObjectIndex == this.countAccount[i]) ExitInFor = true;
-                                        if (ExitInFor) break;
-                                    }
-                                    if (!ExitInFor)
-                                    {
-                                        // Fields are rejoined with '|' whatever separators the
-                                        // file used: "5,a;b|c,d,e,f" is stored as "5|a|b|c|d|e|f".
-                                        arrayAccount.Add(Parameters[0] + "|" + Parameters[1] + "|" + Parameters[2] + "|" + Parameters[3] + "|" + Parameters[4] + "|" + Parameters[5] + "|" + Parameters[6]);
+                                    string MyF = "";
 
-                                        // countAccount runs parallel to arrayAccount: slot hh
-                                        // holds the object number of the entry just added at
-                                        // position hh.
-                                        hh = arrayAccount.Count-1; 
-
-                                        this.countAccount[hh] = ObjectIndex;
-
-                                    }
-                                    else
+                                    int hh=0;
+                                    int ObjectIndex = 0;
+                                    try
                                     {
-                                        // The first line with a given object number wins. Later
-                                        // lines with that number are reported and not added.
-                                        MyF = "The object  " + Parameters[0] + " exists !!!";
-                                        List_ErrorTCP.Add(MyF);
+                                        ObjectIndex = Convert.ToInt32(Parameters[0]);
                                     }
+                                    catch
+                                    {
+                                        ObjectIndex = 0;
+                                    }
+
+                                    bool ExitInFor = false;
+                                    // Object numbers must lie in 1..countAccount.Length-1. A
+                                    // non-numeric first field became 0 above and is dropped here, as
+                                    // is any out-of-range number, with no error recorded.
+                                    if (ObjectIndex > 0 && ObjectIndex < this.countAccount.Length)
+                                    {
+
+                                        // Linear scan over the numbers stored so far.
+                                        for (int i = 0; i < this.countAccount.Length; i++)
+                                        {
+                                            if (ObjectIndex == this.countAccount[i]) ExitInFor = true;
+                                            if (ExitInFor) break;
+                                        }
+                                        if (!ExitInFor)
+                                        {
+                                            // Fields are rejoined with '|' whatever separators the
+                                            // file used: "5,a;b|c,d,e,f" is stored as "5|a|b|c|d|e|f".
+                                            arrayAccount.Add(Parameters[0] + "|" + Parameters[1] + "|" + Parameters[2] + "|" + Parameters[3] + "|" + Parameters[4] + "|" + Parameters[5] + "|" + Parameters[6]);
+
+                                            // countAccount runs parallel to arrayAccount: slot hh
+                                            // holds the object number of the entry just added at
+                                            // position hh.
+                                            hh = arrayAccount.Count-1; 
+
+                                            this.countAccount[hh] = ObjectIndex;
+
+                                        }
+                                        else
+                                        {
+                                            // The first line with a given object number wins. Later
+                                            // lines with that number are reported and not added.
+                                            MyF = "The object  " + Parameters[0] + " exists !!!";
+                                            List_ErrorTCP.Add(MyF);
+                                        }
+
+                                    }
+
 
                                 }
-
-
+                                // The while condition tests this value, not the raw line. It is the
+                                // first field, trimmed and lowercased. So "#END CONFIGURATION" or
+                                // "#end configuration;x" also ends reading, and so does a comment or
+                                // rejected line whose first field is the marker.
+                                strAC = (Parameters[0].Trim()).ToLower();
                             }
-                            // The while condition tests this value, not the raw line. It is the
-                            // first field, trimmed and lowercased. So "#END CONFIGURATION" or
-                            // "#end configuration;x" also ends reading, and so does a comment or
-                            // rejected line whose first field is the marker.
-                            strAC = (Parameters[0].Trim()).ToLower();
-                        }
 
+                        }
                     }
-                    Account.Close();
                 }
                 else
                 {
@@ -180,6 +182,7 @@ namespace MiveRio
                             winxp = false;
 
                             if (os.Version.Minor == 0) name = "Windows Vista";
+                            else if (os.Version.Minor == 3) name = "Windows 8.1";
                             else name = "Windows " + (os.Version.Minor + 6);
                             break;
                     }
@@ -201,7 +204,9 @@ namespace MiveRio
                 // it locked while the image is in use.
                 string MyPathFlag = path + "\\" + FileNameFlag[toolStripComboBox_Lenguage_1.SelectedIndex];
 
+                Image oldFlag = this.toolStripMenuItem_Lenguage_1.Image;
                 this.toolStripMenuItem_Lenguage_1.Image = Image.FromStream(File.OpenRead(MyPathFlag));
+                if (oldFlag != null) oldFlag.Dispose();
                 // The combo position doubles as the language index.
                 ChoiceLenguage(toolStripComboBox_Lenguage_1.SelectedIndex);
             
@@ -217,7 +222,9 @@ namespace MiveRio
             {
                 string MyPathFlag = path + "\\" + FileNameFlag[index];
 
+                Image oldFlag = this.toolStripMenuItem_Lenguage_1.Image;
                 this.toolStripMenuItem_Lenguage_1.Image = Image.FromStream(File.OpenRead(MyPathFlag));
+                if (oldFlag != null) oldFlag.Dispose();
                 ChoiceLenguage(index);
             }
 
@@ -234,65 +241,69 @@ namespace MiveRio
             {
                 // Code page 1251 is used regardless of system settings, so the file must be saved
                 // in it.
-                StreamReader Source = new StreamReader(fn, Encoding.GetEncoding(1251));
-                // This pass only counts non-empty lines to size the array.
-                while (sLine != null && sLine != "#end dictionary") 
+                using (StreamReader Source = new StreamReader(fn, Encoding.GetEncoding(1251)))
                 {
-
-                    sLine = Source.ReadLine();
-
-                    if (sLine != null && sLine != "")
+                    // This pass only counts lines holding a field to size the array.
+                    while (sLine != null && sLine != "#end dictionary") 
                     {
-                        string[] Parameters = sLine.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+
+                        sLine = Source.ReadLine();
+
+                        if (sLine != null && sLine != "")
+                        {
+                            string[] Parameters = sLine.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                            if (Parameters.Length == 0) { continue; }
                         
-                        sLine = (Parameters[0].Trim()).ToLower();
-                        CountDictionary++;
+                            sLine = (Parameters[0].Trim()).ToLower();
+                            CountDictionary++;
+                        }
                     }
                 }
-                Source.Close();
             }
 
             // Create array dictionary
             Dictionary = new string[Math.Max(CountDictionary - 1, 0)];
             // Slots left as " " (comment or one-field lines) split into a single field, so
             // FindDictionaryIndex never matches them. They still use up an index, so row numbers
-            // follow the order of non-empty lines in the file.
+            // follow the order of the lines holding a field in the file.
             for (int i = 0; i < Dictionary.Length; i++) Dictionary[i] = " ";
             
             // if exist fil dictionary
             if (File.Exists(fn))
             {
-                StreamReader Source = new StreamReader(fn, Encoding.GetEncoding(1251));
-                sLine = "";
-                CountDictionary = 0;
-                // Reading stops once the array is full, so the line that ended the first pass gets
-                // no slot.
-                while (CountDictionary < Dictionary.Length && (sLine != null && sLine != "#end dictionary"))
+                using (StreamReader Source = new StreamReader(fn, Encoding.GetEncoding(1251)))
                 {
-                    sLine = Source.ReadLine();
-
-                    if (sLine != null && sLine != "")
+                    sLine = "";
+                    CountDictionary = 0;
+                    // Reading stops once the array is full, so the line that ended the first pass gets
+                    // no slot.
+                    while (CountDictionary < Dictionary.Length && (sLine != null && sLine != "#end dictionary"))
                     {
-                        string[] Parameters = sLine.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                        sLine = Source.ReadLine();
 
-
-                        string rShape = Parameters[0].Substring(0, 1);
-                        if (Parameters.Length > 1 && rShape != "#")
+                        if (sLine != null && sLine != "")
                         {
-                            for (int i = 0; i < Parameters.Length; i++)
-                            {
-                                // The whole raw line is stored with all its ';' fields; they are
-                                // split again at lookup time.
-                                Dictionary[CountDictionary] = sLine;
-                            }
-                        }
+                            string[] Parameters = sLine.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
+                            if (Parameters.Length == 0) { continue; }
 
-                        // Same stop test as the first pass: first field, trimmed and lowercased.
-                        sLine = (Parameters[0].Trim()).ToLower();
-                        CountDictionary++;
+
+                            string rShape = Parameters[0].Substring(0, 1);
+                            if (Parameters.Length > 1 && rShape != "#")
+                            {
+                                for (int i = 0; i < Parameters.Length; i++)
+                                {
+                                    // The whole raw line is stored with all its ';' fields; they are
+                                    // split again at lookup time.
+                                    Dictionary[CountDictionary] = sLine;
+                                }
+                            }
+
+                            // Same stop test as the first pass: first field, trimmed and lowercased.
+                            sLine = (Parameters[0].Trim()).ToLower();
+                            CountDictionary++;
+                        }
                     }
                 }
-                Source.Close();
 
                 // The same array object is handed to ppkp.ArrayDictionary, only when the file
                 // exists.
@@ -448,13 +459,6 @@ namespace MiveRio
         }
         private void ChoiceLenguage(int index)
         {
-            // myindex is the combo's selection, not the index argument. It is used only for the
-            // access item at the end, whose text there replaces the one set from its Tag above.
-            // When called with an index other than the combo selection, that item follows the
-            // combo.
-            int myindex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
-            
-            
             // Every Tag below is unboxed with (int). FormationDictionaryFormIndex must therefore
             // have run after ReadDictionary and before this method, or a null Tag throws here. A
             // Tag of -1 means no dictionary row matched, and the control keeps its current text.
@@ -617,12 +621,12 @@ namespace MiveRio
             if (FullAccess)
             {
                 this.toolStripMenuItem_Access.BackColor = System.Drawing.Color.Lime;
-                this.toolStripMenuItem_Access.Text = FindDictionaryString("Full access", myindex);
+                this.toolStripMenuItem_Access.Text = FindDictionaryString("Full access", index);
             }
             else
             {
                 this.toolStripMenuItem_Access.BackColor = System.Drawing.Color.Yellow;
-                this.toolStripMenuItem_Access.Text = FindDictionaryString("Limit access", myindex); 
+                this.toolStripMenuItem_Access.Text = FindDictionaryString("Limit access", index); 
             }
         }
     }

@@ -623,7 +623,7 @@ namespace MiveRio
             }
             if (dataGridViewR.RowCount > 0)
             {
-                toolStripStatusLabel_AllAlarmsCount.Text = Convert.ToString(dataGridViewR.RowCount);
+                toolStripStatusLabel_AllAlarmsCount.Text = Convert.ToString(dataGridViewR.RowCount - 1);
             }
             int numLanguages = toolStripComboBox_Lenguage_1.SelectedIndex;
             // The plan name in PlanNameExtlabel also serves as the dictionary key for the panel
@@ -840,7 +840,9 @@ namespace MiveRio
             if (toolStripComboBox_Lenguage_1.SelectedIndex >= 0 && toolStripComboBox_Lenguage_1.SelectedIndex < toolStripComboBox_Lenguage_1.Items.Count)
             {
                 String FullPathFlag = path + "\\" + FileNameFlag[toolStripComboBox_Lenguage_1.SelectedIndex];
+                System.Drawing.Image oldFlag = toolStripMenuItem_Lenguage_1.Image;
                 toolStripMenuItem_Lenguage_1.Image = System.Drawing.Image.FromStream(File.OpenRead(FullPathFlag));
+                if (oldFlag != null) oldFlag.Dispose();
                 ChoiceLenguage(toolStripComboBox_Lenguage_1.SelectedIndex);
             }
         }

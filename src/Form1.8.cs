@@ -395,7 +395,10 @@ namespace MiveRio
 							// This reads comboBox_Port after it was updated above, so the label
 							// shows the new port. Moving this block before the port loop would
 							// show the old one.
-							this.label_COMPORT.Text = this.comboBox_Port.Items[this.comboBox_Port.SelectedIndex].ToString() + "  " + this.comboBox_BaundRate.AutoCompleteCustomSource[this.comboBox_BaundRate.SelectedIndex];
+							if (this.kol_vo_portov > 0)
+							{
+								this.label_COMPORT.Text = this.comboBox_Port.Items[this.comboBox_Port.SelectedIndex].ToString() + "  " + this.comboBox_BaundRate.AutoCompleteCustomSource[this.comboBox_BaundRate.SelectedIndex];
+							}
 						}
 					}
 					text5 = viewPortsForm._BaundRateSMS;
@@ -406,7 +409,10 @@ namespace MiveRio
 							this.comboBox_BaundRateSMS.SelectedIndex = l;
 							// Relies on comboBox_PortSMS having been updated above, in the same
 							// way as label_COMPORT.
-							this.label_PortSMS.Text = this.comboBox_PortSMS.Items[this.comboBox_PortSMS.SelectedIndex].ToString() + "  " + this.comboBox_BaundRateSMS.AutoCompleteCustomSource[this.comboBox_BaundRateSMS.SelectedIndex];
+							if (this.kol_vo_portov > 0)
+							{
+								this.label_PortSMS.Text = this.comboBox_PortSMS.Items[this.comboBox_PortSMS.SelectedIndex].ToString() + "  " + this.comboBox_BaundRateSMS.AutoCompleteCustomSource[this.comboBox_BaundRateSMS.SelectedIndex];
+							}
 						}
 					}
 					text6 = viewPortsForm._ResiverType;

@@ -196,9 +196,9 @@ namespace MiveRio
                                     }
                                     else
                                     {
-                                        // Removes every entry for this object from the file, not
-                                        // only this one.
-                                        ChangeFileObjectRepear(ObjectNum);
+                                        // Removes this expired entry from the file; later entries
+                                        // for the object stay.
+                                        ChangeFileObjectRepear(ObjectsRepair[i]);
                                     }
                                 }
                             }
@@ -227,11 +227,10 @@ namespace MiveRio
         }
 
         /// <summary>
-        /// Matches the whole first field, unlike the four-character prefix used in
-        /// CheckObjectRepear. Entries that do not split into three fields are neither removed nor
-        /// counted.
+        /// Removes the entries equal to the whole line Entry. Entries that do not split into three
+        /// fields are neither removed nor counted.
         /// </summary>
-        void ChangeFileObjectRepear(String ObjectNum)
+        void ChangeFileObjectRepear(String Entry)
         {
             if (ObjectsRepair.Length > 0)
             {
@@ -242,7 +241,7 @@ namespace MiveRio
                     s4 = ObjectsRepair[i].Split('|');
                     if (s4.Length == 3)
                     {
-                        if (s4[0] == ObjectNum)
+                        if (ObjectsRepair[i] == Entry)
                         {
                             ObjectsRepair[i] = "";
                         }

@@ -585,8 +585,8 @@ namespace MiveRio
                         // then fields 5 and 6.
                         if (Event.Length == 7 && first_char != "#")
                         {
-                            arrayCodeContactID.Add(Event[0] + '|' + Event[1] + '|' + Event[2] + '|' +
-                                                   Event[3] + '|' + Event[4] + '|' + Event[5] + '|' + Event[6]);
+                            arrayCodeContactID.Add(Event[0].Trim() + '|' + Event[1].Trim() + '|' + Event[2].Trim() + '|' +
+                                                   Event[3].Trim() + '|' + Event[4].Trim() + '|' + Event[5].Trim() + '|' + Event[6].Trim());
                         }
 
                         inputdata = Event[0].Trim().ToLower();
@@ -816,8 +816,8 @@ namespace MiveRio
                 // stores only records built from exactly seven non-empty fields, so indexes 0–6
                 // always exist.
                 buff = Zapros.Split('|');
-                // Only the lookup keys are trimmed; the stored fields are compared exactly as
-                // read, so a code file with spaces around the first two fields never matches.
+                // ReadCodeContactID stores the fields trimmed, so only the lookup keys need trimming
+                // here.
                 if (buff[0] == TypeData.Trim() && buff[1] == AlarmCode.Trim())
                 {
                     result[0] = buff[0];

@@ -106,9 +106,8 @@ namespace MiveRio
             }
             foreach (string[] s in picked)
             {
-                // An earlier line of the same object is replaced: when it expires Form1 deletes
-                // every line of that object (ChangeFileObjectRepear), the new one too, and the
-                // first active line would win.
+                // An earlier line of the same object is replaced: the first active line of an
+                // object would win over the new one.
                 lines.RemoveAll(delegate(string line)
                 {
                     string[] sn = line.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);

@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static MiveRio.Tests.Form1Harness;
 
 namespace MiveRio.Tests
 {
@@ -199,6 +200,33 @@ namespace MiveRio.Tests
                 Assert.Equal(new[] { true, true }, hookCalls);
             }
             finally { Thread.CurrentThread.CurrentCulture = saved; }
+        }
+
+        // Object repair in the main window: Form1 rereads the file, drops an expired line and keeps
+        // the object's active line after it.
+        [Fact]
+        public void ExpiredRepairLineGoesAndTheObjectsActiveLineStays()
+        {
+            string fn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Objects", "_RepairObjects.txt");
+            using (Form1 form = Start())
+                try
+                {
+                    foreach (string n in new[] { "1234", "0002" })
+                    {
+                        Set(form, "ObjectNumber", n); Set(form, "ObjectName", "Object " + n);
+                        Call(form, "build_PPKP");
+                    }
+                    File.WriteAllLines(fn, new[] { "1234|Object 1234|" + DateTime.Now.AddDays(-1), "1234|Object 1234|Before notification" }, Cp1251);
+                    Answering(() => Click(form, "toolStripMenuItem_ObjectRepair"), Type("0000"));
+                    Form repair = Application.OpenForms.Cast<Form>().Single(f => f is ObjectRepairForm);
+                    Find<CheckedListBox>(repair, "checkedListBox_Objects").SetItemChecked(1, true);
+                    Find<CheckBox>(repair, "checkBox_BeforeNotification").Checked = true;
+                    Find<Button>(repair, "button_OK").PerformClick();
+
+                    Assert.Equal(new[] { "1234|Object 1234|Before notification", "0002|Object 0002|Before notification" }, RepairLines(fn));
+                    Assert.True(Get<bool>(Get<Control[]>(form, "shmdet")[(int)Call(form, "FindIndexObject", "1234")], "_Repairs"));
+                }
+                finally { File.Delete(fn); }
         }
 
         [Fact]

@@ -137,6 +137,26 @@ namespace MiveRio.Tests
         }
 
         [Fact]
+        public void AccountFileLoadsPastALineOfSeparatorsOnly()
+        {
+            string fn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Accountpcn.obj");
+            File.WriteAllLines(fn, new[] { "0005|Shop|1|2|c|t|addr", "|,;", "0007,Store,1,2,c,t,addr" });
+            // Without a handler Mono answers an exception in Load by ending the program.
+            Exception failed = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => failed = e.Exception;
+            Application.ThreadException += caught;
+            try
+            {
+                using (Form1 form = Start())
+                {
+                    Assert.Null(failed);
+                    Assert.Equal(new[] { "0005|Shop|1|2|c|t|addr", "0007|Store|1|2|c|t|addr" }, Get<System.Collections.ArrayList>(form, "arrayAccount").Cast<string>());
+                }
+            }
+            finally { Application.ThreadException -= caught; File.Delete(fn); }
+        }
+
+        [Fact]
         public void PasswordChangeAndAccessAreRefusedOutsideDesignModeAndOnAWrongPassword()
         {
             using (Form1 form = Start())

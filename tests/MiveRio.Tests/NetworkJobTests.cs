@@ -232,6 +232,27 @@ namespace MiveRio.Tests
             }
         }
 
+        // No COM ports, as PreparationCOM leaves it then: no names, empty port boxes.
+        [Fact]
+        public void FindPortWithoutComPortsMovesTheUdpPortAndReceptionGoesOn()
+        {
+            int udp2 = FreePort();
+            using (Form1 form = Monitor(FreePort(), FreePort()))
+                try
+                {
+                    Set(form, "allPorts", new string[0]);
+                    Set(form, "kol_vo_portov", 0);
+                    Get<ComboBox>(form, "comboBox_Port").Items.Clear();
+                    Get<ComboBox>(form, "comboBox_PortSMS").Items.Clear();
+                    Socket old = Get<Socket>(form, "socet");
+                    Answering(() => Click(form, "ToolStripMenuItem_FindPort"), Type("0000"), f => { f.Controls.Find("textBox_UDPPort", true)[0].Text = udp2 + ""; Push(f, "button_OK"); });
+                    Bound(form, old);
+                    Assert.Equal(udp2 + "", Get<TextBox>(form, "textBox_Port").Text);
+                    Assert.True(Get<bool>(form, "startUDP_Server"));
+                }
+                finally { Halt(form); }
+        }
+
         [Fact]
         public void TcpFramesOfEachProtocolAreAnsweredOnTheirConnectionAndListedOnce()
         {
