@@ -995,8 +995,7 @@ namespace MiveRio
 
                         textAddressLatest = "TCP: " + ipAddress + " " + ipPort;
                         textLatest = message;
-                        textBox_Address.Text = textAddressLatest;
-                        textBox.Text = textLatest;
+                        this.Invoke((MethodInvoker)delegate { textBox_Address.Text = textAddressLatest; textBox.Text = textLatest; });
                         this.Invoke(new UpdateReceiveDisplayDelegate(
                         UpdateReceiveDisplay), new object[] { (int)num,
                         "  IP=" + ipAddress +" | Port=" + ipPort + " | in message: " + message +

@@ -258,6 +258,9 @@ namespace MiveRio.Tests
         {
             OverTcp((form, ask) =>
             {
+                // The receive thread shows the message in the window's boxes through the UI thread.
+                var threads = new System.Collections.Generic.List<int>();
+                Get<TextBox>(form, "textBox").TextChanged += (s, e) => threads.Add(Thread.CurrentThread.ManagedThreadId);
                 foreach (string code in new[] { "000200113001001", "1130" }) // a 4-character code keeps TransmCode's account, group and zone
                     Assert.Equal("<AlarmResponse><Ref>7</Ref><Status>0</Status><Info></Info></AlarmResponse>",
                         ask("<AlarmRequest><Ref>7</Ref><TransmType>SOS</TransmType><TransmCode>2</TransmCode><EventCode>" + code + "</EventCode></AlarmRequest>"));
@@ -271,6 +274,7 @@ namespace MiveRio.Tests
                 Assert.Contains("|0002|Object 0002|E110|01|003|Fire|", Rows(form, "dataGridViewR")[0]);
                 Assert.Single(Rows(form, "dataGridViewM"), r => r.Contains("|t   (L=1)|"));
                 Assert.Contains(Get<ArrayList>(form, "List_ErrorTCP").Cast<string>(), e => e.Contains("| hello   (L=5) |"));
+                Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads.Distinct());
             });
         }
 
