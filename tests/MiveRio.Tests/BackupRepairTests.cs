@@ -106,8 +106,8 @@ namespace MiveRio.Tests
                 }
                 Assert.Equal("The reserve printing-down of data came to an end abortively", Find<Label>(backup, "label_Result").Text);
                 // The folder picked holds the data folder.
-                Form1Harness.Get<FolderBrowserDialog>(backup, "folderBrowserDialog1").SelectedPath = root;
-                Form1Harness.Answering(() => Find<Button>(backup, "button_path").PerformClick(), Form1Harness.Press("OK"));
+                Get<FolderBrowserDialog>(backup, "folderBrowserDialog1").SelectedPath = root;
+                Answering(() => Find<Button>(backup, "button_path").PerformClick(), Press("OK"));
                 Find<Button>(backup, "button_begin").PerformClick();
             }
             Assert.Equal("data", File.ReadAllText(file));

@@ -237,12 +237,11 @@ namespace MiveRio.Tests
         public void FindPortWithoutComPortsMovesTheUdpPortAndReceptionGoesOn()
         {
             int udp2 = FreePort();
-            using (Form1 form = Monitor(FreePort(), FreePort()))
+            using (Form1 form = Monitor(FreePort(), FreePort(), false))
                 try
                 {
                     Set(form, "allPorts", new string[0]);
                     Set(form, "kol_vo_portov", 0);
-                    Get<ComboBox>(form, "comboBox_Port").Items.Clear();
                     Get<ComboBox>(form, "comboBox_PortSMS").Items.Clear();
                     Socket old = Get<Socket>(form, "socet");
                     Answering(() => Click(form, "ToolStripMenuItem_FindPort"), Type("0000"), f => { f.Controls.Find("textBox_UDPPort", true)[0].Text = udp2 + ""; Push(f, "button_OK"); });
