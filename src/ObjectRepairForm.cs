@@ -14,7 +14,7 @@ namespace MiveRio
         public string _fileNameObjectRepair;
         // One entry per marker: number|name|phone1|phone2|class|type|address.
         string[] objects;
-        // Form1 compares the third field with this untranslated literal (Form1.cs:106).
+        // Form1 compares the third field with this untranslated literal (Form1's Before_notification).
         string Before_notification = "Before notification";
         public ObjectRepairForm(string[] objects, string[] Dictionary)
         {

@@ -26,7 +26,7 @@ namespace MiveRio
         private string[] BaundRates = new string[] { "1200", "2400", "4800", "9600", "19200", "38400", "57600", "115200" };
         private string[] ResiverTypes = new string[] { "LIPR + SOS112", "Contact ID", "SOS Access V3" };
 
-        // Form1's patternIP (Form1.cs:112).
+        // Form1's patternIP (set in Form1's constructor).
         private string patternIP = "^([01]?\\d\\d?|2[0-4]\\d|25[0-5])\\." +
                                    "([01]?\\d\\d?|2[0-4]\\d|25[0-5])\\." +
                                    "([01]?\\d\\d?|2[0-4]\\d|25[0-5])\\." +

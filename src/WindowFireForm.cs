@@ -60,7 +60,7 @@ namespace MiveRio
         }
 
         /// <summary>
-        /// Rows are the 13 fields of a fire record (Form1.5.cs), to which New_masFire adds "R"
+        /// Rows are the 13 fields of a fire record (Form1.FillingListReporter), to which New_masFire adds "R"
         /// (object under repair) or "N"; it leaves null for an object it cannot find. Each row
         /// goes on top, in the columns of Form1's dataGridView_F, so the newest comes first.
         /// </summary>

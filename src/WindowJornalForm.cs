@@ -64,7 +64,7 @@ namespace MiveRio
         }
 
         /// <summary>
-        /// Rows are "date time|object number|object name|text|period (min)" (Form1.8.cs). Form1
+        /// Rows are "date time|object number|object name|text|period (min)" (Form1.ObjectPeriodicControl). Form1
         /// logs every overdue object again on each timer_Refresh tick, so a batch repeats the
         /// objects of the last one and may hold one object several times. An object is listed
         /// once, with the time it was first reported; new ones go on top.

@@ -21,7 +21,7 @@ namespace MiveRio.Tests
             CallBackMyHideAllarmJornalWindow.callbackEventHandlerHideAllarmJornalWindow = hideJornal;
         }
 
-        // A fire record as Form1.5.cs builds it (13 fields).
+        // A fire record as Form1.FillingListReporter builds it (13 fields).
         private static string Fire(string time, string account)
         {
             return "01.02.2024 " + time + "|1|" + account + "|Shop|E|110|01|003|Fire|60|F|ContactID|E110";

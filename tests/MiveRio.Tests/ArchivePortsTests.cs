@@ -37,7 +37,7 @@ namespace MiveRio.Tests
             Directory.Delete(tmp, true);
         }
 
-        // Lines as Form1.FillingListReporter writes them (WriteFileDataPCN, Form1.5.cs:389).
+        // Lines as Form1.FillingListReporter writes them (WriteFileDataPCN).
         private void WriteDay(string folder, params string[] lines)
         {
             string dir = Path.Combine(tmp, folder, "2024", "3");

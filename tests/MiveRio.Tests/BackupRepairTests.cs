@@ -36,7 +36,8 @@ namespace MiveRio.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        // Form1.8.cs:878-948 sets these on both forms.
+        // Form1's toolStripMenuItem_Backup_Click and toolStripMenuItem_Renewal_Click set these on
+        // both forms.
         void SetNames(Form form)
         {
             string[] names = { "_path", root, "_pathBackup", root + "\\Backup_MiveRio", "_fileNameBackup", "Backup_MiveRio",
@@ -141,8 +142,9 @@ namespace MiveRio.Tests
             finally { Directory.Delete(empty, true); }
         }
 
-        // Form1.9.cs:76-216: exactly three non-empty fields, the first four characters are the
-        // object number, the third is the literal or a date Convert.ToDateTime reads.
+        // Form1's ReadObjectsRepair and CheckObjectRepear: exactly three non-empty fields, the first
+        // four characters are the object number, the third is the literal or a date
+        // Convert.ToDateTime reads.
         static string[] RepairLines(string fn)
         {
             return File.ReadAllLines(fn, Cp1251).Where(l => l != "").ToArray();
