@@ -26,13 +26,13 @@ namespace MiveRio
 			// indexppkp holds shmdet indices and ends at the first negative entry. The loop breaks
 			// before it handles the last slot, so an array of length N covers at most N-1 sites.
 			// Every walk over indexppkp in this file follows the same rule.
-			while (this.indexppkp[i] >= 0L)
+			while (this.indexppkp[i] >= 0)
 			{
 				if (i >= this.indexppkp.Length - 1)
 				{
 					break;
 				}
-				int num = (int)this.indexppkp[i];
+				int num = this.indexppkp[i];
 				this.shmdet[num].TimePeriodicControl = this.shmdet[num].TimePeriodicControl - 1;
 				if (this.shmdet[num].TimePeriodicControl <= 0)
 				{
@@ -48,13 +48,13 @@ namespace MiveRio
 				this.distinguish_object = false;
 				i = 0;
 				bool flag = false;
-				while (this.indexppkp[i] >= 0L)
+				while (this.indexppkp[i] >= 0)
 				{
 					if (i >= this.indexppkp.Length - 1)
 					{
 						break;
 					}
-					int num2 = (int)this.indexppkp[i];
+					int num2 = this.indexppkp[i];
 					if (this.shmdet[num2].BackColor == Color.BlueViolet)
 					{
 						this.shmdet[num2].BackColor = this.shmdet[num2]._Color;
@@ -85,13 +85,13 @@ namespace MiveRio
 			DateTime now = DateTime.Now;
 			int i = 0;
 			bool flag = false;
-			while (this.indexppkp[i] >= 0L)
+			while (this.indexppkp[i] >= 0)
 			{
 				if (i >= this.indexppkp.Length - 1)
 				{
 					break;
 				}
-				int num = (int)this.indexppkp[i];
+				int num = this.indexppkp[i];
 				if (this.shmdet[num].TimePeriodicControl <= 0 && !this.shmdet[num]._Repairs)
 				{
 					bool flag2 = true;
@@ -177,7 +177,7 @@ namespace MiveRio
 				// The sites are counted first, using the same terminator rule, so the array below
 				// has exactly one slot per site and no trailing nulls.
 				int i = 0;
-				while (this.indexppkp[i] >= 0L)
+				while (this.indexppkp[i] >= 0)
 				{
 					if (i >= this.indexppkp.Length - 1)
 					{
@@ -187,13 +187,13 @@ namespace MiveRio
 				}
 				string[] array = new string[i];
 				i = 0;
-				while (this.indexppkp[i] >= 0L)
+				while (this.indexppkp[i] >= 0)
 				{
 					if (i >= this.indexppkp.Length - 1)
 					{
 						break;
 					}
-					int num = (int)this.indexppkp[i];
+					int num = this.indexppkp[i];
 					// Seven fields per site, joined with '|': number, name, both phones, class,
 					// type and address.
 					array[i] = string.Concat(new string[]
@@ -451,7 +451,7 @@ namespace MiveRio
 			if (this.FullAccess || this.Password == password)
 			{
 				int i = 0;
-				while (this.indexppkp[i] >= 0L)
+				while (this.indexppkp[i] >= 0)
 				{
 					if (i >= this.indexppkp.Length - 1)
 					{
@@ -461,13 +461,13 @@ namespace MiveRio
 				}
 				string[] array = new string[i];
 				i = 0;
-				while (this.indexppkp[i] >= 0L)
+				while (this.indexppkp[i] >= 0)
 				{
 					if (i >= this.indexppkp.Length - 1)
 					{
 						break;
 					}
-					int num = (int)this.indexppkp[i];
+					int num = this.indexppkp[i];
 					array[i] = this.shmdet[num].ObjectNumber + "|" + this.shmdet[num].ObjectName;
 					i++;
 				}

@@ -196,7 +196,7 @@ namespace MiveRio
 
                 if (ss.Length > 4)
                 {
-                    tcpipParam = ss[4].Trim().ToString();
+                    tcpipParam = ss[4].Trim();
                 }
 
                 this.SenderPort = serverPortParam;

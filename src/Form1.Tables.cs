@@ -1029,7 +1029,7 @@ namespace MiveRio
                     int count = 0;
                     try
                     {
-                        count = Convert.ToInt32(AllarmTimePeriodic.Count);
+                        count = AllarmTimePeriodic.Count;
                     }
                     catch
                     {
