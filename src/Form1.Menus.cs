@@ -32,11 +32,11 @@ namespace MiveRio
 				{
 					break;
 				}
-				int num = this.indexppkp[i];
-				this.shmdet[num].TimePeriodicControl = this.shmdet[num].TimePeriodicControl - 1;
-				if (this.shmdet[num].TimePeriodicControl <= 0)
+				int index = this.indexppkp[i];
+				this.shmdet[index].TimePeriodicControl = this.shmdet[index].TimePeriodicControl - 1;
+				if (this.shmdet[index].TimePeriodicControl <= 0)
 				{
-					this.shmdet[num].TimePeriodicControl = 0;
+					this.shmdet[index].TimePeriodicControl = 0;
 				}
 				i++;
 			}
@@ -47,22 +47,22 @@ namespace MiveRio
 			{
 				this.distinguish_object = false;
 				i = 0;
-				bool flag = false;
+				bool restored = false;
 				while (this.indexppkp[i] >= 0)
 				{
 					if (i >= this.indexppkp.Length - 1)
 					{
 						break;
 					}
-					int num2 = this.indexppkp[i];
-					if (this.shmdet[num2].BackColor == Color.BlueViolet)
+					int index = this.indexppkp[i];
+					if (this.shmdet[index].BackColor == Color.BlueViolet)
 					{
-						this.shmdet[num2].BackColor = this.shmdet[num2]._Color;
-						flag = true;
+						this.shmdet[index].BackColor = this.shmdet[index]._Color;
+						restored = true;
 					}
 					// This returns as soon as one colour is restored, which also ends the tick.
 					// Nothing after the loop relies on this.
-					if (flag)
+					if (restored)
 					{
 						return;
 					}
@@ -84,17 +84,17 @@ namespace MiveRio
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 			DateTime now = DateTime.Now;
 			int i = 0;
-			bool flag = false;
+			bool added = false;
 			while (this.indexppkp[i] >= 0)
 			{
 				if (i >= this.indexppkp.Length - 1)
 				{
 					break;
 				}
-				int num = this.indexppkp[i];
-				if (this.shmdet[num].TimePeriodicControl <= 0 && !this.shmdet[num]._Repairs)
+				int index = this.indexppkp[i];
+				if (this.shmdet[index].TimePeriodicControl <= 0 && !this.shmdet[index]._Repairs)
 				{
-					bool flag2 = true;
+					bool canAdd = true;
 					// Only one entry is dropped per addition, and only once Count exceeds
 					// MaxRowsTables, so the journal settles at MaxRowsTables + 1 entries. If the
 					// removal throws, the new entry is skipped rather than letting the list grow.
@@ -106,10 +106,10 @@ namespace MiveRio
 						}
 						catch
 						{
-							flag2 = false;
+							canAdd = false;
 						}
 					}
-					if (flag2)
+					if (canAdd)
 					{
 						// Layout: short date, a space and long time, then site number, site name,
 						// localized message and TaskTimePeriodic, separated by '|'. A '|' inside a
@@ -120,15 +120,15 @@ namespace MiveRio
 							" ",
 							now.ToLongTimeString(),
 							"|",
-							this.shmdet[num].ObjectNumber,
+							this.shmdet[index].ObjectNumber,
 							"|",
-							this.shmdet[num].ObjectName,
+							this.shmdet[index].ObjectName,
 							"|",
 							this.FindDictionaryString("A periodic test report is not got", selectedIndex),
 							"|",
-							this.shmdet[num].TaskTimePeriodic.ToString()
+							this.shmdet[index].TaskTimePeriodic.ToString()
 						}));
-						flag = true;
+						added = true;
 					}
 				}
 				i++;
@@ -136,22 +136,22 @@ namespace MiveRio
 			// Any new entry opens the journal window and returns early, which skips DoEvents. With
 			// nothing new, an already open journal window is told the state is false. That window
 			// is found by its Name, so renaming the form stops the notification.
-			if (flag)
+			if (added)
 			{
 				this.OpenWindowJornal(0);
 				return;
 			}
 			else
 			{
-				bool flag3 = false;
+				bool open = false;
 				foreach (Form form in Application.OpenForms)
 				{
 					if (form.Name == "WindowJornalForm")
 					{
-						flag3 = true;
+						open = true;
 					}
 				}
-				if (flag3)
+				if (open)
 				{
 					CallBackMyAllarmJornalState.callbackEventHandlerAllarmJornalState(false);
 				}
@@ -185,7 +185,7 @@ namespace MiveRio
 					}
 					i++;
 				}
-				string[] array = new string[i];
+				string[] objects = new string[i];
 				i = 0;
 				while (this.indexppkp[i] >= 0)
 				{
@@ -193,28 +193,28 @@ namespace MiveRio
 					{
 						break;
 					}
-					int num = this.indexppkp[i];
+					int index = this.indexppkp[i];
 					// Seven fields per site, joined with '|': number, name, both phones, class,
 					// type and address.
-					array[i] = string.Concat(new string[]
+					objects[i] = string.Concat(new string[]
 					{
-						this.shmdet[num].ObjectNumber,
+						this.shmdet[index].ObjectNumber,
 						"|",
-						this.shmdet[num].ObjectName,
+						this.shmdet[index].ObjectName,
 						"|",
-						this.shmdet[num].ObjectFone1,
+						this.shmdet[index].ObjectFone1,
 						"|",
-						this.shmdet[num].ObjectFone2,
+						this.shmdet[index].ObjectFone2,
 						"|",
-						this.shmdet[num].ObjectClass,
+						this.shmdet[index].ObjectClass,
 						"|",
-						this.shmdet[num].TypeObject,
+						this.shmdet[index].TypeObject,
 						"|",
-						this.shmdet[num].ObjectAddress
+						this.shmdet[index].ObjectAddress
 					});
 					i++;
 				}
-				ViewTableObjectsForm viewTableObjectsForm = new ViewTableObjectsForm(array, this.Dictionary);
+				ViewTableObjectsForm viewTableObjectsForm = new ViewTableObjectsForm(objects, this.Dictionary);
 				viewTableObjectsForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewTableObjectsForm._pathObjects = this.pathObjects;
 				viewTableObjectsForm.Show();
@@ -224,9 +224,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text = "You have entered the wrong password";
-				string text2 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text, selectedIndex), this.FindDictionaryString(text2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void toolStripMenuItem_Codes_Click(object sender, System.EventArgs e)
@@ -252,9 +252,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text = "You have entered the wrong password";
-				string text2 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text, selectedIndex), this.FindDictionaryString(text2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void toolStripMenuItem_TypeObjects_Click_1(object sender, System.EventArgs e)
@@ -281,9 +281,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text = "You have entered the wrong password";
-				string text2 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text, selectedIndex), this.FindDictionaryString(text2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void toolStripMenuItem_AddressBook_Click(object sender, System.EventArgs e)
@@ -291,12 +291,12 @@ namespace MiveRio
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
-			string text = "";
+			string password = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
 			{
-				text = passwordForm.Passvord;
+				password = passwordForm.Passvord;
 			}
-			if (this.FullAccess || this.Password == text)
+			if (this.FullAccess || this.Password == password)
 			{
 				ViewTableReferenceObjectsForm viewTableReferenceObjectsForm = new ViewTableReferenceObjectsForm(this.TypeObjects, this.AddressBook, this.Dictionary);
 				viewTableReferenceObjectsForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
@@ -310,9 +310,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text2 = "You have entered the wrong password";
-				string text3 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text2, selectedIndex), this.FindDictionaryString(text3, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void ToolStripMenuItem_FindPort_Click(object sender, System.EventArgs e)
@@ -320,12 +320,12 @@ namespace MiveRio
 			int selectedIndex = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 			PasswordForm passwordForm = new PasswordForm(4, this.Dictionary);
 			passwordForm._il = selectedIndex;
-			string text = "";
+			string password = "";
 			if (!this.FullAccess && passwordForm.ShowDialog() == DialogResult.OK)
 			{
-				text = passwordForm.Passvord;
+				password = passwordForm.Passvord;
 			}
-			if (this.FullAccess || this.Password == text)
+			if (this.FullAccess || this.Password == password)
 			{
 				ViewPortsForm viewPortsForm = new ViewPortsForm(this.Dictionary);
 				viewPortsForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
@@ -333,28 +333,28 @@ namespace MiveRio
 				viewPortsForm._TCPPort = this.textBox_PortTCP.Text;
 				viewPortsForm._UDPPort = this.textBox_Port.Text;
 				viewPortsForm._ClientPort = this.textBox_ClientPort.Text;
-				string text2 = "";
+				string comPort = "";
 				// kol_vo_portov > 0 keeps SelectedIndex from being read when there are no COM
 				// ports, and an empty name is passed instead. The baud-rate and receiver lookups
 				// below have no such guard and need a valid SelectedIndex.
 				// AutoCompleteCustomSource serves as their list of values.
 				if (this.kol_vo_portov > 0)
 				{
-					text2 = this.comboBox_Port.Items[this.comboBox_Port.SelectedIndex].ToString();
+					comPort = this.comboBox_Port.Items[this.comboBox_Port.SelectedIndex].ToString();
 				}
-				viewPortsForm._COMPort = text2;
-				string text3 = "";
+				viewPortsForm._COMPort = comPort;
+				string comPortSMS = "";
 				if (this.kol_vo_portov > 0)
 				{
-					text3 = this.comboBox_PortSMS.Items[this.comboBox_PortSMS.SelectedIndex].ToString();
+					comPortSMS = this.comboBox_PortSMS.Items[this.comboBox_PortSMS.SelectedIndex].ToString();
 				}
-				viewPortsForm._COMPortSMS = text3;
-				string text4 = this.comboBox_BaundRate.AutoCompleteCustomSource[this.comboBox_BaundRate.SelectedIndex];
-				string text5 = this.comboBox_BaundRateSMS.AutoCompleteCustomSource[this.comboBox_BaundRateSMS.SelectedIndex];
-				string text6 = this.comboBox_ResiverType.AutoCompleteCustomSource[this.comboBox_ResiverType.SelectedIndex];
-				viewPortsForm._BaundRate = text4;
-				viewPortsForm._BaundRateSMS = text5;
-				viewPortsForm._ResiverType = text6;
+				viewPortsForm._COMPortSMS = comPortSMS;
+				string baudRate = this.comboBox_BaundRate.AutoCompleteCustomSource[this.comboBox_BaundRate.SelectedIndex];
+				string baudRateSMS = this.comboBox_BaundRateSMS.AutoCompleteCustomSource[this.comboBox_BaundRateSMS.SelectedIndex];
+				string receiverType = this.comboBox_ResiverType.AutoCompleteCustomSource[this.comboBox_ResiverType.SelectedIndex];
+				viewPortsForm._BaundRate = baudRate;
+				viewPortsForm._BaundRateSMS = baudRateSMS;
+				viewPortsForm._ResiverType = receiverType;
 				if (viewPortsForm.ShowDialog() == DialogResult.OK)
 				{
 					// Reception is stopped before any setting changes. It is restarted only if
@@ -367,29 +367,29 @@ namespace MiveRio
 					this.textBox_PortTCP.Text = viewPortsForm._TCPPort;
 					this.textBox_Port.Text = viewPortsForm._UDPPort;
 					this.textBox_ClientPort.Text = viewPortsForm._ClientPort;
-					text2 = viewPortsForm._COMPort;
+					comPort = viewPortsForm._COMPort;
 					// Selection goes by position in allPorts, so the items of comboBox_Port and
 					// comboBox_PortSMS must be in the same order as allPorts. A name that matches
 					// nothing leaves the previous selection in place.
 					for (int i = 0; i < this.allPorts.Length; i++)
 					{
-						if (this.allPorts[i] == text2)
+						if (this.allPorts[i] == comPort)
 						{
 							this.comboBox_Port.SelectedIndex = i;
 						}
 					}
-					text3 = viewPortsForm._COMPortSMS;
+					comPortSMS = viewPortsForm._COMPortSMS;
 					for (int j = 0; j < this.allPorts.Length; j++)
 					{
-						if (this.allPorts[j] == text3)
+						if (this.allPorts[j] == comPortSMS)
 						{
 							this.comboBox_PortSMS.SelectedIndex = j;
 						}
 					}
-					text4 = viewPortsForm._BaundRate;
+					baudRate = viewPortsForm._BaundRate;
 					for (int k = 0; k < this.comboBox_BaundRate.AutoCompleteCustomSource.Count; k++)
 					{
-						if (this.comboBox_BaundRate.AutoCompleteCustomSource[k] == text4)
+						if (this.comboBox_BaundRate.AutoCompleteCustomSource[k] == baudRate)
 						{
 							this.comboBox_BaundRate.SelectedIndex = k;
 							// This reads comboBox_Port after it was updated above, so the label
@@ -401,10 +401,10 @@ namespace MiveRio
 							}
 						}
 					}
-					text5 = viewPortsForm._BaundRateSMS;
+					baudRateSMS = viewPortsForm._BaundRateSMS;
 					for (int l = 0; l < this.comboBox_BaundRateSMS.AutoCompleteCustomSource.Count; l++)
 					{
-						if (this.comboBox_BaundRateSMS.AutoCompleteCustomSource[l] == text5)
+						if (this.comboBox_BaundRateSMS.AutoCompleteCustomSource[l] == baudRateSMS)
 						{
 							this.comboBox_BaundRateSMS.SelectedIndex = l;
 							// Relies on comboBox_PortSMS having been updated above, in the same
@@ -415,10 +415,10 @@ namespace MiveRio
 							}
 						}
 					}
-					text6 = viewPortsForm._ResiverType;
+					receiverType = viewPortsForm._ResiverType;
 					for (int m = 0; m < this.comboBox_ResiverType.AutoCompleteCustomSource.Count; m++)
 					{
-						if (this.comboBox_ResiverType.AutoCompleteCustomSource[m] == text6)
+						if (this.comboBox_ResiverType.AutoCompleteCustomSource[m] == receiverType)
 						{
 							this.comboBox_ResiverType.SelectedIndex = m;
 						}
@@ -433,9 +433,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text7 = "You have entered the wrong password";
-				string text8 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text7, selectedIndex), this.FindDictionaryString(text8, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void ToolStripMenuItem_Arhive_Click(object sender, System.EventArgs e)
@@ -459,7 +459,7 @@ namespace MiveRio
 					}
 					i++;
 				}
-				string[] array = new string[i];
+				string[] objects = new string[i];
 				i = 0;
 				while (this.indexppkp[i] >= 0)
 				{
@@ -467,11 +467,11 @@ namespace MiveRio
 					{
 						break;
 					}
-					int num = this.indexppkp[i];
-					array[i] = this.shmdet[num].ObjectNumber + "|" + this.shmdet[num].ObjectName;
+					int index = this.indexppkp[i];
+					objects[i] = this.shmdet[index].ObjectNumber + "|" + this.shmdet[index].ObjectName;
 					i++;
 				}
-				ViewTableArchiveForm viewTableArchiveForm = new ViewTableArchiveForm(this.Dictionary, this.CodeContactID, array);
+				ViewTableArchiveForm viewTableArchiveForm = new ViewTableArchiveForm(this.Dictionary, this.CodeContactID, objects);
 				viewTableArchiveForm._il = this.toolStripComboBox_Lenguage_1.SelectedIndex;
 				viewTableArchiveForm._pathPcnLog = this.pathPcnLog;
 				viewTableArchiveForm._pathPcn = this.path;
@@ -483,9 +483,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text = "You have entered the wrong password";
-				string text2 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text, selectedIndex), this.FindDictionaryString(text2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void dataGridViewR_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -505,17 +505,16 @@ namespace MiveRio
 					if (e.Button == MouseButtons.Right)
 					{
 						DialogResult dialogResult = MessageBox.Show(this.FindDictionaryString("To clean a magazine", selectedIndex), this.FindDictionaryString("Magazine general", selectedIndex), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-						DialogResult dialogResult2 = dialogResult;
-						if (dialogResult2 == DialogResult.Yes)
+						if (dialogResult == DialogResult.Yes)
 						{
 							// The row count is read once, and row 0 is removed that many times.
 							// The first removal that throws ends the loop; for example, a grid's
 							// uncommitted new row cannot be removed. The label below then shows
 							// whatever rows remain.
-							int num = this.dataGridViewR.Rows.Count;
-							bool flag = false;
+							int rowCount = this.dataGridViewR.Rows.Count;
+							bool failed = false;
 							int i = 0;
-							while (i < num)
+							while (i < rowCount)
 							{
 								try
 								{
@@ -523,9 +522,9 @@ namespace MiveRio
 								}
 								catch
 								{
-									flag = true;
+									failed = true;
 								}
-								if (flag)
+								if (failed)
 								{
 									break;
 								}
@@ -561,15 +560,14 @@ namespace MiveRio
 					if (e.Button == MouseButtons.Right)
 					{
 						DialogResult dialogResult = MessageBox.Show(this.FindDictionaryString("To clean a magazine", selectedIndex), this.FindDictionaryString("Table of all reports got ports", selectedIndex), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-						DialogResult dialogResult2 = dialogResult;
-						if (dialogResult2 == DialogResult.Yes)
+						if (dialogResult == DialogResult.Yes)
 						{
 							// Same clearing scheme as dataGridViewR, for the table of reports
 							// received from the ports.
-							int num = this.dataGridViewM.Rows.Count;
-							bool flag = false;
+							int rowCount = this.dataGridViewM.Rows.Count;
+							bool failed = false;
 							int i = 0;
-							while (i < num)
+							while (i < rowCount)
 							{
 								try
 								{
@@ -577,9 +575,9 @@ namespace MiveRio
 								}
 								catch
 								{
-									flag = true;
+									failed = true;
 								}
-								if (flag)
+								if (failed)
 								{
 									break;
 								}
@@ -615,14 +613,13 @@ namespace MiveRio
 					if (e.Button == MouseButtons.Right)
 					{
 						DialogResult dialogResult = MessageBox.Show(this.FindDictionaryString("To clean a magazine", selectedIndex), this.FindDictionaryString("Magazine of fires", selectedIndex), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-						DialogResult dialogResult2 = dialogResult;
-						if (dialogResult2 == DialogResult.Yes)
+						if (dialogResult == DialogResult.Yes)
 						{
 							// Same clearing scheme as dataGridViewR, for the fire journal.
-							int num = this.dataGridView_F.Rows.Count;
-							bool flag = false;
+							int rowCount = this.dataGridView_F.Rows.Count;
+							bool failed = false;
 							int i = 0;
-							while (i < num)
+							while (i < rowCount)
 							{
 								try
 								{
@@ -630,9 +627,9 @@ namespace MiveRio
 								}
 								catch
 								{
-									flag = true;
+									failed = true;
 								}
-								if (flag)
+								if (failed)
 								{
 									break;
 								}
@@ -668,14 +665,13 @@ namespace MiveRio
 					if (e.Button == MouseButtons.Right)
 					{
 						DialogResult dialogResult = MessageBox.Show(this.FindDictionaryString("To clean a magazine", selectedIndex), this.FindDictionaryString("Magazine of alarms", selectedIndex), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-						DialogResult dialogResult2 = dialogResult;
-						if (dialogResult2 == DialogResult.Yes)
+						if (dialogResult == DialogResult.Yes)
 						{
 							// Same clearing scheme as dataGridViewR, for the alarm journal.
-							int num = this.dataGridView_A.Rows.Count;
-							bool flag = false;
+							int rowCount = this.dataGridView_A.Rows.Count;
+							bool failed = false;
 							int i = 0;
-							while (i < num)
+							while (i < rowCount)
 							{
 								try
 								{
@@ -683,9 +679,9 @@ namespace MiveRio
 								}
 								catch
 								{
-									flag = true;
+									failed = true;
 								}
-								if (flag)
+								if (failed)
 								{
 									break;
 								}
@@ -716,16 +712,16 @@ namespace MiveRio
 			{
 				PasswordChangeForm passwordChangeForm = new PasswordChangeForm(this.Dictionary);
 				passwordChangeForm._il = selectedIndex;
-				string text = "";
+				string password = "";
 				if (passwordChangeForm.ShowDialog() == DialogResult.OK)
 				{
-					text = passwordChangeForm.Password;
+					password = passwordChangeForm.Password;
 				}
-				if (this.Password != text)
+				if (this.Password != password)
 				{
-					string text2 = "You have entered the wrong password";
-					string text3 = "Input of the password";
-					MessageBox.Show(this.FindDictionaryString(text2, selectedIndex), this.FindDictionaryString(text3, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					string message1 = "You have entered the wrong password";
+					string message2 = "Input of the password";
+					MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
 				this.Password = passwordChangeForm.PasswordNew;
@@ -733,9 +729,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text4 = "The change of the password is possible only in a mode of development of the project!";
-				string text5 = "Change of the password";
-				MessageBox.Show(this.FindDictionaryString(text4, selectedIndex), this.FindDictionaryString(text5, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "The change of the password is possible only in a mode of development of the project!";
+				string message2 = "Change of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 		}
@@ -758,19 +754,18 @@ namespace MiveRio
 				}
 				if (this.Password != password)
 				{
-					string text = "You have entered the wrong password";
-					string text2 = "Input of the password";
-					MessageBox.Show(this.FindDictionaryString(text, selectedIndex), this.FindDictionaryString(text2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					string message1 = "You have entered the wrong password";
+					string message2 = "Input of the password";
+					MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					return;
 				}
-				string text3 = "Full access";
+				string access = "Full access";
 				if (this.FullAccess)
 				{
-					text3 = "Limit access";
+					access = "Limit access";
 				}
-				DialogResult dialogResult = MessageBox.Show(this.FindDictionaryString("To change of the access", selectedIndex) + " -  " + this.FindDictionaryString(text3, selectedIndex), this.FindDictionaryString("Change of the access", selectedIndex), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-				DialogResult dialogResult2 = dialogResult;
-				if (dialogResult2 != DialogResult.Yes)
+				DialogResult dialogResult = MessageBox.Show(this.FindDictionaryString("To change of the access", selectedIndex) + " -  " + this.FindDictionaryString(access, selectedIndex), this.FindDictionaryString("Change of the access", selectedIndex), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+				if (dialogResult != DialogResult.Yes)
 				{
 					return;
 				}
@@ -788,9 +783,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text4 = "The change of the access is possible only in a mode of development of the project!";
-				string text5 = "Change of the access";
-				MessageBox.Show(this.FindDictionaryString(text4, selectedIndex), this.FindDictionaryString(text5, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "The change of the access is possible only in a mode of development of the project!";
+				string message2 = "Change of the access";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 		}
@@ -900,9 +895,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text = "You have entered the wrong password";
-				string text2 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text, selectedIndex), this.FindDictionaryString(text2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 		private void toolStripMenuItem_Renewal_Click(object sender, System.EventArgs e)
@@ -947,9 +942,9 @@ namespace MiveRio
 			}
 			else
 			{
-				string text = "You have entered the wrong password";
-				string text2 = "Input of the password";
-				MessageBox.Show(this.FindDictionaryString(text, selectedIndex), this.FindDictionaryString(text2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				string message1 = "You have entered the wrong password";
+				string message2 = "Input of the password";
+				MessageBox.Show(this.FindDictionaryString(message1, selectedIndex), this.FindDictionaryString(message2, selectedIndex), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 		}
 	}
