@@ -114,20 +114,10 @@ namespace MiveRio
 						// Layout: short date, a space and long time, then site number, site name,
 						// localized message and TaskTimePeriodic, separated by '|'. A '|' inside a
 						// number or name would shift the columns for anything that splits on it.
-						this.AllarmTimePeriodic.Add(string.Concat(new string[]
-						{
-							now.Date.ToShortDateString(),
-							" ",
-							now.ToLongTimeString(),
-							"|",
-							this.shmdet[index].ObjectNumber,
-							"|",
-							this.shmdet[index].ObjectName,
-							"|",
-							this.FindDictionaryString("A periodic test report is not got", selectedIndex),
-							"|",
-							this.shmdet[index].TaskTimePeriodic.ToString()
-						}));
+						this.AllarmTimePeriodic.Add(now.Date.ToShortDateString() + " " + now.ToLongTimeString() + "|" +
+							this.shmdet[index].ObjectNumber + "|" + this.shmdet[index].ObjectName + "|" +
+							this.FindDictionaryString("A periodic test report is not got", selectedIndex) + "|" +
+							this.shmdet[index].TaskTimePeriodic.ToString());
 						added = true;
 					}
 				}
@@ -196,22 +186,10 @@ namespace MiveRio
 					int index = this.indexppkp[i];
 					// Seven fields per site, joined with '|': number, name, both phones, class,
 					// type and address.
-					objects[i] = string.Concat(new string[]
-					{
-						this.shmdet[index].ObjectNumber,
-						"|",
-						this.shmdet[index].ObjectName,
-						"|",
-						this.shmdet[index].ObjectFone1,
-						"|",
-						this.shmdet[index].ObjectFone2,
-						"|",
-						this.shmdet[index].ObjectClass,
-						"|",
-						this.shmdet[index].TypeObject,
-						"|",
-						this.shmdet[index].ObjectAddress
-					});
+					objects[i] = this.shmdet[index].ObjectNumber + "|" + this.shmdet[index].ObjectName + "|" +
+						this.shmdet[index].ObjectFone1 + "|" + this.shmdet[index].ObjectFone2 + "|" +
+						this.shmdet[index].ObjectClass + "|" + this.shmdet[index].TypeObject + "|" +
+						this.shmdet[index].ObjectAddress;
 					i++;
 				}
 				ViewTableObjectsForm viewTableObjectsForm = new ViewTableObjectsForm(objects, this.Dictionary);
@@ -847,16 +825,8 @@ namespace MiveRio
 			this.saveFileDialog2 = new System.Windows.Forms.SaveFileDialog();
 			DateTime now = DateTime.Now;
 			this.saveFileDialog2.InitialDirectory = this.path + "\\" + this.MyFolderBackup;
-			System.Windows.Forms.SaveFileDialog dialog = this.saveFileDialog2;
-			object[] parts = new object[7];
-			parts[0] = this.FindDictionaryString("Reserve printing-down of data", selectedIndex);
-			parts[1] = "__";
-			parts[2] = now.Year;
-			parts[3] = "_";
-			parts[4] = now.Month;
-			parts[5] = "_";
-			parts[6] = now.Day;
-			dialog.FileName = string.Concat(parts);
+			this.saveFileDialog2.FileName = this.FindDictionaryString("Reserve printing-down of data", selectedIndex) + "__" +
+				now.Year + "_" + now.Month + "_" + now.Day;
 			// FolderNameBackup keeps its previous value when the dialog is cancelled or returns no
 			// name.
 			if (this.saveFileDialog2.ShowDialog() == DialogResult.OK && this.saveFileDialog2.FileName != "")
