@@ -211,8 +211,8 @@ namespace MiveRio
         //тревожный звуковой сигнал
         private void AlarmSound()
         {
-            Console.Beep(3000, MAXNUMCLIENTS);
-            Console.Beep(MAXNUMCLIENTS, 2000);
+            Console.Beep(3000, 100);
+            Console.Beep(100, 2000);
         }
 
         //протоколы приема
@@ -1042,7 +1042,7 @@ namespace MiveRio
         private void ErrorSound()
         {
             Console.Beep(3000, 80);
-            Console.Beep(MAXNUMCLIENTS, 100);
+            Console.Beep(100, 100);
         }
 
     }
