@@ -230,8 +230,7 @@ namespace MiveRio
             }
             else
             {
-                string txt = message;
-                string[] f = txt.Split(new char[] { '$' });
+                string[] f = message.Split(new char[] { '$' });
                 string ts = ">>12000601010013950009860710<ar><e>51611</e><a>832</a><z>4</z></ar>$11C57400";
                 if (f.Length > 1)
                     textSend = ts;

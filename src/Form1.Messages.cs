@@ -157,10 +157,9 @@ namespace MiveRio
             NameDevice = string.Empty;
             OriginalCode = string.Empty;
             string uplink = "Unidentified";
-            var messageStart = message;
 
             //Если в одну передачу попало больше одного сообщения данного протокола - разобъем их
-            var messageStartMas = messageStart.Split(new char[] { '^', '?' }, System.StringSplitOptions.RemoveEmptyEntries);
+            var messageStartMas = message.Split(new char[] { '^', '?' }, System.StringSplitOptions.RemoveEmptyEntries);
 
             //А если не содержит в себе посылки ADEMCO - в свою очередь тестовое сообщение  или ошибка разбора строки
             if (messageStartMas.Length == 1)

@@ -88,11 +88,10 @@ namespace MiveRio
                             redakor = fileConfig.ReadLine();
                             if (redakor != null)
                             {
-                                string s = redakor;
                                 // Empty fields are dropped before counting, so "a||b|c" still
                                 // gives three fields. Lines that do not yield exactly three are
                                 // skipped and are not written back later.
-                                string[] sn = s.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                                string[] sn = redakor.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                                 if (sn.Length == 3)
                                 {
                                     arrayObjectsRepair.Add(sn[0] + '|' + sn[1] + '|' + sn[2]);                                

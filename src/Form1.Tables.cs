@@ -22,8 +22,7 @@ namespace MiveRio
                     // Each queued message is split on '|' and kept only when its field count
                     // equals this grid's column count; other messages are dropped without notice.
                     // New rows go in at the top, so the grid stays newest first.
-                    String st = stR;
-                    String[] strArray = st.Split('|');
+                    String[] strArray = stR.Split('|');
                     if (strArray.Length == dataGridViewM.ColumnCount)
                     {
                         // вставляем информацию в таблицу
@@ -59,8 +58,7 @@ namespace MiveRio
                     // columns, because fields 4 and 5 are joined into one cell. A 13-field message
                     // fills the 12 columns below. Field 1 moves to column 8, and field 2, the
                     // object number, lands in column 1.
-                    String st = stR;
-                    String[] strArray = st.Split('|');
+                    String[] strArray = stR.Split('|');
                     // Indices up to 12 are read below, so this check keeps the indexing in range
                     // only while the grid has at least 12 columns.
                     if (strArray.Length == dataGridViewR.ColumnCount + 1)
@@ -100,8 +98,7 @@ namespace MiveRio
                 {
                     // заполнение таблицы
                     String stR = arrayFire[numR] as String;
-                    String st = stR;
-                    String[] strArray = st.Split('|');
+                    String[] strArray = stR.Split('|');
                     // The field count is checked against the general journal grid, not
                     // dataGridView_F, so the fire grid must keep the same 12 columns in the same
                     // order.
@@ -194,8 +191,7 @@ namespace MiveRio
                 {
                     // заполнение таблицы
                     String stR = arrayAlarm[numR] as String;
-                    String st = stR;
-                    String[] strArray = st.Split('|');
+                    String[] strArray = stR.Split('|');
                     // Alarm rows are also checked against the general journal grid, so
                     // dataGridView_A must share its column layout.
                     if (strArray.Length == dataGridViewR.ColumnCount + 1)
@@ -827,8 +823,7 @@ namespace MiveRio
         {
             // A manual pick switches the plan, sets BlockAutoShowPlan and starts
             // timer_BlockWindow.
-            int num = listBox1.SelectedIndex;
-            SelectPlan(num);
+            SelectPlan(listBox1.SelectedIndex);
             BlockAutoShowPlan = true;
             timer_BlockWindow.Enabled = true;
         }
