@@ -37,8 +37,8 @@ namespace MiveRio
             int il = toolStripComboBox_Lenguage_1.SelectedIndex;
             stopReceive = false;
 
-            int i = CheckUdpPort(textBox_Port.Text);
-            if (CheckAvailableUDPPort(i))
+            int port = CheckUdpPort(textBox_Port.Text);
+            if (CheckAvailableUDPPort(port))
             {
                 myDelegate = this.ShowMessageMethod;
 
@@ -183,14 +183,14 @@ namespace MiveRio
 
                 if (ss.Length > 2)
                 {
-                    int i = this.CheckUdpPort(ss[2].Trim());
-                    serverPortParam = i.ToString();
+                    int port = this.CheckUdpPort(ss[2].Trim());
+                    serverPortParam = port.ToString();
                 }
 
                 if (ss.Length > 3)
                 {
-                    int i = this.CheckUdpPort(ss[3].Trim());
-                    serverPortSenderParam = i.ToString();
+                    int port = this.CheckUdpPort(ss[3].Trim());
+                    serverPortSenderParam = port.ToString();
                 }
 
                 if (ss.Length > 4)
@@ -502,13 +502,13 @@ namespace MiveRio
                 MyPath_File[0] = string.Empty;
             }
 
-            var b = new DownloadProgectsForm(Dictionary);
-            b._il = il;
-            b.NameForm = "Loading of the project";
-            b.NameText = "Wait please. There is a loading of the project";
-            b.Show();
-            b.ProgressMax = 5;
-            b.ProgressValue = 0;
+            var DPF = new DownloadProgectsForm(Dictionary);
+            DPF._il = il;
+            DPF.NameForm = "Loading of the project";
+            DPF.NameText = "Wait please. There is a loading of the project";
+            DPF.Show();
+            DPF.ProgressMax = 5;
+            DPF.ProgressValue = 0;
             for (int i = 0; i < MyPath_File.Length; i++)
             {
                 if (MyPath_File[i] != null && MyPath_File[i] != string.Empty && System.IO.File.Exists(MyPath_File[i]))
@@ -547,10 +547,10 @@ namespace MiveRio
                     readerfile.Close();
                 }
 
-                b.ProgressValue += 1;
+                DPF.ProgressValue += 1;
             }
 
-            b.Close();
+            DPF.Close();
         }
 
         private void WriteTolistBoxError(string message)

@@ -152,7 +152,7 @@ namespace MiveRio
 
         private bool CheckObjectRepear(String ObjectNum)
         {
-            bool b = false;
+            bool underRepair = false;
             DateTime t = DateTime.Now;
             if (ObjectsRepair.Length > 0)
             {
@@ -177,7 +177,7 @@ namespace MiveRio
                                 // This marker keeps the object under repair whatever the date.
                                 if (s4[2] == Before_notification)
                                 {
-                                    b = true;
+                                    underRepair = true;
                                 }
                                 else
                                 {
@@ -191,7 +191,7 @@ namespace MiveRio
                                     catch { }
                                     if (v > t) 
                                     {
-                                        b = true; 
+                                        underRepair = true; 
                                     }
                                     else
                                     {
@@ -205,13 +205,13 @@ namespace MiveRio
                     }
                     // Stops at the first entry that is still active. Expired entries met before it
                     // have already been removed.
-                    if (b)
+                    if (underRepair)
                     {
                         break;
                     }
                 }
         }
-            return b;
+            return underRepair;
         }
 
         private void SetObjectRepear(String ObjectNum)

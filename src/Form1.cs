@@ -230,18 +230,18 @@ namespace MiveRio
             string ipaddress = Dns.GetHostEntry(hostname).AddressList[0].ToString();
             string username = System.Environment.UserName;
             string machinename = System.Environment.MachineName;
-            string noteyellow = InputLanguage.CurrentInputLanguage.Culture.ToString();
+            string inputLanguage = InputLanguage.CurrentInputLanguage.Culture.ToString();
             string osVersion = System.Environment.OSVersion.ToString();
 
             // Получение параметров культуры из операционной системы
-            string str = CultureInfo.CurrentCulture.Name;
+            string cultureName = CultureInfo.CurrentCulture.Name;
             int indexlanguage = 0;
             for (int i = 0; i < Culture.Length; i++)
             {
                 // indexlanguage starts at 0, so a match on Culture[0] does not stop the loop; the
                 // break fires only after a match at index 1 or higher.
                 if (indexlanguage > 0) { break; }
-                if (str == Culture[i]) { indexlanguage = i; }
+                if (cultureName == Culture[i]) { indexlanguage = i; }
             }
             // Only indexes 0–2 (en-US, ru-RU, uk-UA) survive; any other match falls back to 0.
             // FindAlarmType and the flag lookup below also use only these three, so widening this
