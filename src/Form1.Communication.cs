@@ -712,9 +712,9 @@ namespace MiveRio
                     StartServer();//прием кодов TCP
 
                     EnUpdateData = true;
-                    string text = "Monitoring. MiveRio";
+                    string title = "Monitoring. MiveRio";
                     if (MyProjectName != "")
-                        this.Text = MyProjectName + " : " + FindDictionaryString(text, Language);
+                        this.Text = MyProjectName + " : " + FindDictionaryString(title, Language);
                     
                     
                 }
@@ -728,16 +728,16 @@ namespace MiveRio
         {
             //язык интерфейса
             int Language = toolStripComboBox_Lenguage_1.SelectedIndex;
-            string text = "Monitoring. MiveRio";
+            string title = "Monitoring. MiveRio";
             toolStripStatusLabel_MessagesCount.Visible = false;
             progressBar1.Visible = false;
             string s = path + "\\" + "_Play.PNG"; 
             labelFire.Visible = false;
             labelAllarm.Visible = false;
             if (MyProjectName != "")
-                this.Text = MyProjectName + " : " + FindDictionaryString(text, Language);
+                this.Text = MyProjectName + " : " + FindDictionaryString(title, Language);
             else
-                this.Text = FindDictionaryString(text, Language);
+                this.Text = FindDictionaryString(title, Language);
             MonitoringStart = false;
             panelConteiner.AllowDrop = false;
             ChangeObject = false;

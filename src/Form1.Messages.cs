@@ -556,18 +556,18 @@ namespace MiveRio
         private void WriteTolistBoxError(string message)
         {
             var today = System.DateTime.Now;
-            string str = today.Date.ToShortDateString() + " " + today.ToLongTimeString();
-            string str1;
+            string time = today.Date.ToShortDateString() + " " + today.ToLongTimeString();
+            string details;
             try
             {
-                str1 = this.ProtocolTCPIP + " : " + this.IPSender + " " + this.PortSender + " | " + message + "   (L="
+                details = this.ProtocolTCPIP + " : " + this.IPSender + " " + this.PortSender + " | " + message + "   (L="
                        + message.Length.ToString() + ") | " + this.ServerPort + " | " + this.ServerPortSender + " | " + this.textSend + "   (L="
                        + this.textSend.Length.ToString() + ")";
-                List_ErrorTCP.Add(str + " | " + str1);
+                List_ErrorTCP.Add(time + " | " + details);
             }
             catch
             {
-                List_ErrorTCP.Add(str + " | " + message);
+                List_ErrorTCP.Add(time + " | " + message);
             }
         }
 

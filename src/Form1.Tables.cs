@@ -247,16 +247,16 @@ namespace MiveRio
             {
                 // The general journal is walked from the bottom, oldest row first, and each match
                 // is inserted at the top, so the object table keeps the same newest-first order.
-                // Column 1 holds the object number, and a missing cell value leaves num empty.
-                string num = "";
+                // Column 1 holds the object number, and a missing cell value leaves objectNum empty.
+                string objectNum = "";
                 try
                 {
-                    num = dataGridViewR.Rows[iR].Cells[1].Value.ToString();
+                    objectNum = dataGridViewR.Rows[iR].Cells[1].Value.ToString();
                 }
                 catch { }
                 // если вычленили вставляем в таблицу; the blank new row has no number, so an
                 // empty number (a refused input) matches nothing.
-                if (num != "" && num == numberObect)
+                if (objectNum != "" && objectNum == numberObect)
                 {
                     // The comparison is exact text, which is why callers pad the number to four
                     // characters. Column 3 holds fields 4 and 5 joined. Its first character stands
