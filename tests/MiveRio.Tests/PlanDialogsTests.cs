@@ -51,7 +51,7 @@ namespace MiveRio.Tests
         }
 
         [Theory]
-        [InlineData("", "", "")]           // no item under the cursor (Form1.3.cs:158)
+        [InlineData("", "", "")]           // no item under the cursor (listBox1_MouseDown)
         [InlineData("0.Plan", "Plan", "")]
         [InlineData("3..", "", "")]
         public void PropertiesPlanFillsOnlyThePartsParamPlanHas(string paramPlan, string name, string ext)
