@@ -78,7 +78,7 @@ namespace MiveRio
              Protocols = new string[lenght];
              for (int i = 0; i < Protocols.Length; i++)
              {
-                 Protocols[i] = (string)masAarrayPotocols[i];
+                 Protocols[i] = masAarrayPotocols[i];
              }
              
          }
@@ -88,7 +88,7 @@ namespace MiveRio
              CodeContactID = new string[lenght];
              for (int i = 0; i < CodeContactID.Length; i++)
              {
-                 CodeContactID[i] = (string)masAarrayCodeContactID[i];
+                 CodeContactID[i] = masAarrayCodeContactID[i];
              }
 
          }
@@ -98,7 +98,7 @@ namespace MiveRio
             TypeObjects = new string[lenght];
             for (int i = 0; i < TypeObjects.Length; i++)
             {
-                TypeObjects[i] = (string)masAarrayTypeObjects[i];
+                TypeObjects[i] = masAarrayTypeObjects[i];
             }
         }
         public static void ArrayClassObjects(string[] masAarrayClassObjects)
@@ -107,7 +107,7 @@ namespace MiveRio
             ClassObjects = new string[lenght];
             for (int i = 0; i < ClassObjects.Length; i++)
             {
-                ClassObjects[i] = (string)masAarrayClassObjects[i];
+                ClassObjects[i] = masAarrayClassObjects[i];
             }
         }
         public static void ArrayAddressBook(string[] masAarrayAddressBook)
@@ -116,7 +116,7 @@ namespace MiveRio
             AddressBook = new string[lenght];
             for (int i = 0; i < AddressBook.Length; i++)
             {
-                AddressBook[i] = (string)masAarrayAddressBook[i];
+                AddressBook[i] = masAarrayAddressBook[i];
             }
         }
          public static void ArrayTypePPKP(string[] masTypePPKP)
@@ -125,7 +125,7 @@ namespace MiveRio
             TypePPKP = new string[lenght];
             for (int i = 0; i < TypePPKP.Length; i++)
             {
-                TypePPKP[i] = (string)masTypePPKP[i];
+                TypePPKP[i] = masTypePPKP[i];
             }
         }
          public static void  ArrayObjectNumber(string[] masObjectNumber)
@@ -134,7 +134,7 @@ namespace MiveRio
             ObjectNumberPPKP = new string[lenght];
             for (int i = 0; i < ObjectNumberPPKP.Length; i++)
             {
-                ObjectNumberPPKP[i] = (string)masObjectNumber[i];
+                ObjectNumberPPKP[i] = masObjectNumber[i];
             }
          }
          public static void ArrayDictionary(string[] masDictionary)
@@ -143,7 +143,7 @@ namespace MiveRio
              Dictionary = new string[lenght];
              for (int i = 0;i<Dictionary.Length;i++)
              {
-                 Dictionary[i] = (string)masDictionary[i];
+                 Dictionary[i] = masDictionary[i];
              }
          }
          /// <summary>
@@ -324,7 +324,7 @@ namespace MiveRio
             // marker never moves.
             if (IsDragMode&&EnDragMode)
             {
-                Point p2 = (Point)e.Location;
+                Point p2 = e.Location;
                 // For example, with Location.X at 100, grabbed at x 5 and the pointer now at x 12,
                 // newX is 107.
                 Point offset = new Point(p2.X - DownPoint.X, p2.Y - DownPoint.Y);
@@ -373,9 +373,9 @@ namespace MiveRio
                 // Pipe-separated field list that the properties form reads by position. The order
                 // here must match its parsing. A value that contains '|' adds an extra field and
                 // shifts the rest.
-                string para = (string)(_TypePPKP+ "|" + ObjectNumber+ "|"  + TaskTimePeriodic.ToString() + "|"  + ObjectName + "|"  +
+                string para = _TypePPKP+ "|" + ObjectNumber+ "|"  + TaskTimePeriodic.ToString() + "|"  + ObjectName + "|"  +
                             ObjectAddress + "|"  + ObjectFone1 + "|" + ObjectFone2 + "|" +TypeObject + "|"  + ObjectClass + "|"  + ObjectNote + "|"  +
-                            ObjectReserve + "|" + Width.ToString() + "|" + Height.ToString() + "|" + ObjectFone1SendSMS.ToString() + "|" + ObjectFone2SendSMS.ToString() + "|"+ObjectProtocol.ToString());
+                            ObjectReserve + "|" + Width.ToString() + "|" + Height.ToString() + "|" + ObjectFone1SendSMS.ToString() + "|" + ObjectFone2SendSMS.ToString() + "|"+ObjectProtocol.ToString();
                 PropertiesPPKPForm formPropert = new PropertiesPPKPForm(TypePPKP, ObjectNumberPPKP, ImagePPKP, Protocols, TypeObjects, ClassObjects, AddressBook, Dictionary);
                 formPropert._il = _il;
                 formPropert.paramObject = para;
@@ -383,30 +383,30 @@ namespace MiveRio
                 {
                     Application.DoEvents();
                     ObjectProtocol = formPropert.ObjectProtocol;
-                    ObjectNumber = (string)formPropert.ObjectNumber;
-                    ObjectName = (string)formPropert.ObjectName;
-                    ObjectAddress = (string)formPropert.ObjectAddress;
-                    ObjectFone1 = (string)formPropert.ObjectFone1;
-                    ObjectFone1SendSMS = (bool)formPropert.ObjectFone1SendSMS;
-                    ObjectFone2 = (string)formPropert.ObjectFone2;
-                    ObjectFone2SendSMS = (bool)formPropert.ObjectFone2SendSMS;
-                    TypeObject = (string)formPropert.TypeObject;
-                    ObjectClass = (string)formPropert.ObjectClass;
-                    ObjectNote = (string)formPropert.ObjectNote;
-                    ObjectReserve = (string)formPropert.ObjectReserve;
-                    TaskTimePeriodic = (int)formPropert.TaskTimePeriodic;
-                    _TypePPKP = (int)formPropert.typePPKPIndex;
+                    ObjectNumber = formPropert.ObjectNumber;
+                    ObjectName = formPropert.ObjectName;
+                    ObjectAddress = formPropert.ObjectAddress;
+                    ObjectFone1 = formPropert.ObjectFone1;
+                    ObjectFone1SendSMS = formPropert.ObjectFone1SendSMS;
+                    ObjectFone2 = formPropert.ObjectFone2;
+                    ObjectFone2SendSMS = formPropert.ObjectFone2SendSMS;
+                    TypeObject = formPropert.TypeObject;
+                    ObjectClass = formPropert.ObjectClass;
+                    ObjectNote = formPropert.ObjectNote;
+                    ObjectReserve = formPropert.ObjectReserve;
+                    TaskTimePeriodic = formPropert.TaskTimePeriodic;
+                    _TypePPKP = formPropert.typePPKPIndex;
                     // Setting Width or Height resizes the panel. The next paint then picks its pen
                     // size from the new Width.
                     Width= formPropert.widthppkp;
                     Height=formPropert.heightppkp;
                     _Width = Width;
                     _Height = Height;
-                    _DelPPKP = (bool)formPropert.DelPPKP;
+                    _DelPPKP = formPropert.DelPPKP;
                     // The callback receives "True|<sequence number>|<delete flag>". newWindowForm
                     // is still true on this path. _SequencelNumber identifies which marker was
                     // edited.
-                    string b = (string)(newWindowForm.ToString() + "|" + _SequencelNumber.ToString() + "|" + _DelPPKP.ToString());
+                    string b = newWindowForm.ToString() + "|" + _SequencelNumber.ToString() + "|" + _DelPPKP.ToString();
 
                     CallBackMy.callbackEventHandlerPPKP(b);
                 }
