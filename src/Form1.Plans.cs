@@ -16,23 +16,23 @@ namespace MiveRio
         /// </summary>
         private bool ReadPPKPImage(int index, string pathImage)
         {
-                 bool b;
-            bool b1 = false;
+            bool found;
+            bool bdel = false;
             String strName = pathImage;
             String strTmpName = path + "\\tmp.JPEG";
             // проверка на существование картинки в папке
             if (File.Exists(strName))
             {
-                b = true;
+                found = true;
                 if (File.Exists(strTmpName))
                 {
                     Application.DoEvents();
                     if (File.Exists(strTmpName))
                     {
-                        b1 = true;
+                        bdel = true;
                     }
                 }
-                if (b1 == true)
+                if (bdel == true)
                 {
                     // The old temporary file is removed before Save writes a new one under the
                     // same name.
@@ -59,9 +59,9 @@ namespace MiveRio
             }
             else
             {
-                b = false;
+                found = false;
             }
-            return b;
+            return found;
         }
         #endregion
         #region Инициализация первого плана и установки названия плана
@@ -113,8 +113,7 @@ namespace MiveRio
         // выбирает текующий план,и позиционирует его изображение
        private void listBox1_MouseClick(object sender, MouseEventArgs e)
         {
-            int i1 = listBox1.SelectedIndex;       
-            SelectPlan(i1);       
+            SelectPlan(listBox1.SelectedIndex);       
 
             // запрещает выбирать другой план, пока не сработает таймер, что бы не съезжало окно выбора
             BlockAutoShowPlan = true;
@@ -661,9 +660,7 @@ namespace MiveRio
            String s = "Choice of the plan";
            String s1 = FindDictionaryString(s, p);
 
-           int f1 = 1;
-           
-           InitializeOpenFileDialog(s1, f1);
+           InitializeOpenFileDialog(s1, 1);
            
            openFileDialog1.ShowDialog();
            
@@ -744,9 +741,9 @@ namespace MiveRio
                    StatusPlan[index] = indexPPKP2.Min();
                }
            }
-           bool e = statusbuf.SequenceEqual(StatusPlan);
+           bool unchanged = statusbuf.SequenceEqual(StatusPlan);
 
-           if (e == false)
+           if (unchanged == false)
            {
                listBox1.BeginUpdate();
                listBox1.EndUpdate();

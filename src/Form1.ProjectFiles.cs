@@ -423,14 +423,14 @@ namespace MiveRio
         /// <returns></returns>
         private bool ReadPlanImage(int index, string pathImage)
         {            
-            bool btmp = true;
+            bool found = true;
             bool bdel = false;
             //Determine if the file "filepath" exists, if it exists, return true, otherwise return false
             string fn = pathImage + "\\" + index.ToString() + ".JPEG";
             string fn_tmp = pathImage + "\\tmp.JPEG";
             if (System.IO.File.Exists(fn))
             {
-                btmp = true;
+                found = true;
                 if (System.IO.File.Exists(fn_tmp))
                 {
                     System.Windows.Forms.Application.DoEvents();
@@ -455,9 +455,9 @@ namespace MiveRio
                 graphics.Dispose();
                 System.IO.File.Delete(fn_tmp);
             }
-            else { btmp = false; }
+            else { found = false; }
             if (index == 0) { panelConteiner.BackgroundImage = Plan[index]; }
-            return btmp;
+            return found;
         }
         #endregion
 
