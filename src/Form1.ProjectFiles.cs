@@ -43,8 +43,8 @@ namespace MiveRio
             ReadFileDataPCN();
 
             // Файл без планов не загружается, открытый проект остаётся
-            string[] MyArrayString = ReadBynaryProject(fn);
-            if (!Array.Exists(MyArrayString, s => s.StartsWith("plan|")))
+            string[] projectLines = ReadBynaryProject(fn);
+            if (!Array.Exists(projectLines, s => s.StartsWith("plan|")))
             {
                 if (System.IO.File.Exists(fn))
                 {
@@ -85,8 +85,8 @@ namespace MiveRio
             // Загрузка нового проекта
             MyPathImage = Path.Combine(Path.GetDirectoryName(fn), Path.GetFileNameWithoutExtension(fn));
             project_Name = fn;
-            string LenghtMyArayx = MyArrayString[0];
-            int maxNumber = MyArrayString.Length;
+            string LenghtMyArayx = projectLines[0];
+            int maxNumber = projectLines.Length;
             DownloadProgectsForm DPF = new DownloadProgectsForm(Dictionary);
             panelConteiner.Hide();
             DPF._il = _Lenguage;
@@ -100,9 +100,9 @@ namespace MiveRio
             listBox1.Items.Clear();
             string MyStr = "";
             FullAccess = false;
-            while ((MyStr != "end project") && (start < MyArrayString.Length))
+            while ((MyStr != "end project") && (start < projectLines.Length))
             {
-                MyStr = MyArrayString[start];
+                MyStr = projectLines[start];
                 string[] MySplitpp = MyStr.Split(new char[] { '|' });
                 if (MySplitpp[0] == "project")
                 {
@@ -120,14 +120,14 @@ namespace MiveRio
                     ProjectPortSpeed = MySplitpp[8];
                     ProjectPortSMS = MySplitpp[9];
                     ProjectPortSpeedSMS = MySplitpp[10];
-                    int i1 = 0;
+                    int lenguageIndex = 0;
                     try
                     {
-                        i1 = Convert.ToInt32(MySplitpp[11]);
+                        lenguageIndex = Convert.ToInt32(MySplitpp[11]);
                     }
-                    catch { i1 = 0; }
+                    catch { lenguageIndex = 0; }
 
-                    toolStripComboBox_Lenguage_1.SelectedIndex = i1;
+                    toolStripComboBox_Lenguage_1.SelectedIndex = lenguageIndex;
                     if (MySplitpp[12] == "1")
                     {
                         FullAccess = true;
@@ -142,14 +142,14 @@ namespace MiveRio
                     ProjectDriver = MySplitpp[6];
                     ProjectPort = MySplitpp[7];// СОМ порт приёма
                     ProjectPortSpeed = MySplitpp[8];
-                    int l1 = 0;
+                    int lenguageIndex = 0;
                     try
                     {
-                        l1 = Convert.ToInt32(MySplitpp[9]);
+                        lenguageIndex = Convert.ToInt32(MySplitpp[9]);
                     }
-                    catch { l1 = 0; }
+                    catch { lenguageIndex = 0; }
 
-                    toolStripComboBox_Lenguage_1.SelectedIndex = l1;
+                    toolStripComboBox_Lenguage_1.SelectedIndex = lenguageIndex;
                 }
                 start++;
             }
@@ -165,12 +165,12 @@ namespace MiveRio
                 toolStripMenuItem_Access.Text = FindDictionaryString("Limit access", _Lenguage);
             }
             int l = 0;
-            int num = 0;
+            int progress = 0;
             start = 1;
             string str = "";
-            while ((l < MaxCountPlan) && (start < MyArrayString.Length))
+            while ((l < MaxCountPlan) && (start < projectLines.Length))
             {
-                str = MyArrayString[start];
+                str = projectLines[start];
                 if (str == "end project")
                 {
                     break;
@@ -182,8 +182,8 @@ namespace MiveRio
                     NamePlan[l, 1] = MySplitpp[3];
                     listBox1.Items.Add(NamePlan[l, 0]);
                     l++;
-                    DPF.ProgressValue = num;
-                    num++;
+                    DPF.ProgressValue = progress;
+                    progress++;
                 }
                 start++;
             }
@@ -199,16 +199,16 @@ namespace MiveRio
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 System.Windows.Forms.Application.DoEvents();
-                DPF.ProgressValue = num;
-                num++;
+                DPF.ProgressValue = progress;
+                progress++;
             }
             listBox1.EndUpdate();
 
             string MyStr2 = "";
             start = 1;
-            while ((MyStr2 != "end project") && (start < MyArrayString.Length))
+            while ((MyStr2 != "end project") && (start < projectLines.Length))
             {
-                MyStr2 = MyArrayString[start];
+                MyStr2 = projectLines[start];
                 string[] MySplitpp = MyStr2.Split(new char[] { '|', ';' });
                 if (MySplitpp[0] == "textbox")
                 {
@@ -223,11 +223,11 @@ namespace MiveRio
                     dx = Convert.ToInt32(left);
                     dy = Convert.ToInt32(top);
                     zindex = Convert.ToInt32(sZorder);
-                    if (num < maxNumber)
+                    if (progress < maxNumber)
                     {
-                        DPF.ProgressValue = num;
+                        DPF.ProgressValue = progress;
                     }
-                    num++;
+                    progress++;
                     int new_tb = buildTextBox();
                     tb[new_tb].Hide();
                 }
@@ -237,10 +237,10 @@ namespace MiveRio
 
             string MyStr3 = "";
             start = 1;
-            while ((MyStr3 != "end project") && (start < MyArrayString.Length))
+            while ((MyStr3 != "end project") && (start < projectLines.Length))
             {
-                MyStr3 = MyArrayString[start];
-                bool bl1_1 = false;
+                MyStr3 = projectLines[start];
+                bool objectsFull = false;
                 string[] MySplitpp = MyStr3.Split(new char[] { '|' });
                 if (MySplitpp[0] == "ppkp")
                 {
@@ -350,11 +350,11 @@ namespace MiveRio
                     dy = Convert.ToInt32(strTop);
                     widthppkp = Convert.ToInt32(strWidth);
                     heightppkp = Convert.ToInt32(strHeight);
-                    if (num < maxNumber)
+                    if (progress < maxNumber)
                     {
-                        DPF.ProgressValue = num;
+                        DPF.ProgressValue = progress;
                     }
-                    num++;
+                    progress++;
 
                     int new_shmdet = build_PPKP();
                     System.Windows.Forms.Application.DoEvents();
@@ -362,11 +362,11 @@ namespace MiveRio
                     {
                         shmdet[new_shmdet].Hide();
                     }
-                    else { bl1_1 = true; }
+                    else { objectsFull = true; }
                 }
 
                 start++;
-                if (bl1_1)
+                if (objectsFull)
                 {
                     break;
                 }
@@ -573,15 +573,15 @@ namespace MiveRio
             i1 = 0;
             maxNumber += listBox1.Items.Count;//Добавлен счётчик на 169 блоков c Планами
             DPF.ProgressMax = maxNumber + 1;
-            string[] MyArray = new string[maxNumber];
+            string[] projectLines = new string[maxNumber];
             for (int i = 0; i < maxNumber; i++)
             {
-                MyArray[i] = "";
+                projectLines[i] = "";
             }
             DPF.ProgressValue = 0;
-            int num = 0;
+            int line = 0;
             typeStrProject = "string project";
-            string str = typeStrProject + "|" +
+            projectLines[line] = typeStrProject + "|" +
                 maxNumber.ToString() + "|" +
                 textBox_IP.Text + "|" +
                 textBox_PortTCP.Text + "|" +
@@ -590,8 +590,7 @@ namespace MiveRio
                 ResiverType + "|" +
                 PortCom + "|" + PortSpeed + "|" + PortCom_SMS + "|" + PortSpeed_SMS + "|" +
                 str_lg + "|" + str_FullAccess + "|Rezerv|Rezerv|Rezerv";
-            MyArray[num] = str;
-            num++;
+            line++;
 
             typeStrProject = "plan";
 
@@ -599,20 +598,19 @@ namespace MiveRio
             {
                 string NP1 = CheckTextName(NamePlan[i, 0]);
                 string NP2 = CheckTextName(NamePlan[i, 1]);
-                string srt1 = typeStrProject + "|" + i.ToString() + "|" + NP1 + "|" + NP2;
-                MyArray[num] = srt1;
-                if (num <= maxNumber)
+                projectLines[line] = typeStrProject + "|" + i.ToString() + "|" + NP1 + "|" + NP2;
+                if (line <= maxNumber)
                 {
-                    DPF.ProgressValue = num;
+                    DPF.ProgressValue = line;
                 }
-                num++;
+                line++;
             }
             i1 = 0;
             typeStrProject = "ppkp";
             while ((i1 < indexppkp.Length) && (indexppkp[i1] >= 0))
             {
                 int ppkp_er = indexppkp[i1];
-                string str1 = typeStrProject + "|" +
+                projectLines[line] = typeStrProject + "|" +
                     shmdet[ppkp_er].ObjectNumber + "|" +
                     shmdet[ppkp_er]._ZIndex.ToString() + "|" +
                     shmdet[ppkp_er]._TypePPKP.ToString() + "|" +
@@ -637,13 +635,12 @@ namespace MiveRio
                     shmdet[ppkp_er].ObjectProtocol.ToString() + "|" +
                     shmdet[ppkp_er].ObjectFone1SendSMS.ToString() + "|" +
                     shmdet[ppkp_er].ObjectFone2SendSMS.ToString() + "|X0|X1|X2|X3|X4|X5|X6|X7|X8|X9;";
-                MyArray[num] = str1;
                 i1++;
-                if (num <= maxNumber)
+                if (line <= maxNumber)
                 {
-                    DPF.ProgressValue = num;
+                    DPF.ProgressValue = line;
                 }
-                num++;
+                line++;
             }
             i1 = 0;
             typeStrProject = "textbox";
@@ -653,24 +650,23 @@ namespace MiveRio
                 string sZorder = tb[tb_er]._ZIndex.ToString();
                 string tppkpnum = tb_er.ToString();
                 string MyRus = CheckTextName(tb[tb_er].Text);
-                string str1 = typeStrProject + "|" + sZorder + "|" + tppkpnum + "|" + MyRus + "|" +
+                projectLines[line] = typeStrProject + "|" + sZorder + "|" + tppkpnum + "|" + MyRus + "|" +
                 tb[tb_er].Location.X.ToString() + "|" +
                 tb[tb_er].Location.Y.ToString() + "|" +
                 tb[tb_er].Width.ToString() + "|" +
                 tb[tb_er].Height.ToString() + ";";
-                MyArray[num] = str1;
                 i1++;
-                if (num <= maxNumber)
+                if (line <= maxNumber)
                 {
-                    DPF.ProgressValue = num;
+                    DPF.ProgressValue = line;
                 }
-                num++;
+                line++;
             }
-            MyArray[num] = "project" + "|" + Password + "|qwtyopgamfaetrgasnvbmqptrem?";
-            num++;
-            MyArray[num] = "end project";
-            num++;
-            WriteBynaryProject(fn, MyArray);
+            projectLines[line] = "project" + "|" + Password + "|qwtyopgamfaetrgasnvbmqptrem?";
+            line++;
+            projectLines[line] = "end project";
+            line++;
+            WriteBynaryProject(fn, projectLines);
 
             if (!Directory.Exists(MyPathImage))
             {
@@ -689,11 +685,11 @@ namespace MiveRio
                 WriteBynaryProjectAdd(fn, Plan[kp], kp);
                 SavePlanImage(kp, Plan[kp], MyPathImage, kp.ToString() + ".jpg");
                 System.Windows.Forms.Application.DoEvents();
-                if (num <= maxNumber)
+                if (line <= maxNumber)
                 {
-                    DPF.ProgressValue = num;
+                    DPF.ProgressValue = line;
                 }
-                num++;
+                line++;
             }
             WriteBynaryProjectEnd(fn);
             // Создание рабочей папки и запись проекта в системную папку
@@ -717,7 +713,7 @@ namespace MiveRio
             Zstvk.Close();
         }
 
-        private void WriteTextFile(string fn, string[] MyArray)
+        private void WriteTextFile(string fn, string[] lines)
         {
             if (System.IO.File.Exists(fn))
             {
@@ -728,9 +724,9 @@ namespace MiveRio
 
             using (System.IO.StreamWriter outputFile = new StreamWriter(fn, bAppend, Encoding.GetEncoding(1251)))
             {
-                for (int m = 0; m < MyArray.Length; m++)
+                for (int m = 0; m < lines.Length; m++)
                 {
-                    outputFile.WriteLine(MyArray[m]);
+                    outputFile.WriteLine(lines[m]);
                 }
             }
         }
@@ -746,27 +742,27 @@ namespace MiveRio
         {
             string[] MySplitImage = nameImage.Split(new char[] { '.' });
             if (MySplitImage[1] == null) { MySplitImage[1] = "ipg"; }
-            string str = pathImage + "\\" + index.ToString() + ".JPEG";
-            if (System.IO.File.Exists(str))
+            string fn = pathImage + "\\" + index.ToString() + ".JPEG";
+            if (System.IO.File.Exists(fn))
             {
-                System.IO.File.Delete(str);
+                System.IO.File.Delete(fn);
             }
             switch (MySplitImage[1].ToLower())
             {
                 case "jpg":
-                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Jpeg);
+                    using (FileStream fs = File.Create(fn)) Img.Save(fs, ImageFormat.Jpeg);
                     break;
                 case "png":
-                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Png);
+                    using (FileStream fs = File.Create(fn)) Img.Save(fs, ImageFormat.Png);
                     break;
                 case "bmp":
-                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Bmp);
+                    using (FileStream fs = File.Create(fn)) Img.Save(fs, ImageFormat.Bmp);
                     break;
                 case "gif":
-                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Gif);
+                    using (FileStream fs = File.Create(fn)) Img.Save(fs, ImageFormat.Gif);
                     break;
                 case "tiff":
-                    using (FileStream fs = File.Create(str)) Img.Save(fs, ImageFormat.Tiff);
+                    using (FileStream fs = File.Create(fn)) Img.Save(fs, ImageFormat.Tiff);
                     break;
             }
         }
@@ -853,8 +849,8 @@ namespace MiveRio
         /// Запись файла проекта
         /// </summary>
         /// <param name="fn"></param>
-        /// <param name="MyArray"></param>
-        private void WriteBynaryProject(string fn, string[] MyArray)
+        /// <param name="lines"></param>
+        private void WriteBynaryProject(string fn, string[] lines)
         {
             if (System.IO.File.Exists(fn))
             {
@@ -862,9 +858,9 @@ namespace MiveRio
             }
             FileStream fs = new FileStream(fn, FileMode.CreateNew);
             BinaryWriter wrt = new BinaryWriter(fs, Encoding.Unicode);
-            for (int k = 0; k < MyArray.Length; k++)
+            for (int k = 0; k < lines.Length; k++)
             {
-                wrt.Write(MyArray[k]);
+                wrt.Write(lines[k]);
             }
             wrt.Close();
             fs.Close();
@@ -878,15 +874,15 @@ namespace MiveRio
         private string[] ReadBynaryProject(string fn)
         {
             int MyArrayLenght = 1;
-            string[] MyArray = new string[MyArrayLenght];
-            MyArray[0] = "";
+            string[] projectLines = new string[MyArrayLenght];
+            projectLines[0] = "";
 
             if (System.IO.File.Exists(fn))
             {
                 FileStream fs1 = new FileStream(fn, FileMode.Open, FileAccess.Read);
                 BinaryReader rd1 = new BinaryReader(fs1, Encoding.Unicode);
                 string MyString = "01";
-                int K1 = 0;
+                int count = 0;
                 while (MyString != null)
                 {
                     // Файл без метки конца читается до конца потока
@@ -905,16 +901,16 @@ namespace MiveRio
                         {
                             MyArrayLenght = 2;
                         }
-                        MyArray = new string[MyArrayLenght];
-                        for (int k = 0; k < MyArray.Length; k++)
+                        projectLines = new string[MyArrayLenght];
+                        for (int k = 0; k < projectLines.Length; k++)
                         {
-                            MyArray[k] = "";
+                            projectLines[k] = "";
                         }
                     }
-                    if ((MyArrayLenght > 2) && (K1 < MyArray.Length))
+                    if ((MyArrayLenght > 2) && (count < projectLines.Length))
                     {
-                        MyArray[K1] = MyString;
-                        K1++;
+                        projectLines[count] = MyString;
+                        count++;
                     }
                     if ((MyString == "end project") || (MyString == ""))
                     {
@@ -927,9 +923,9 @@ namespace MiveRio
             else
             {
                 int _Lenguage = toolStripComboBox_Lenguage_1.SelectedIndex;
-                for (int k = 0; k < MyArray.Length; k++)
+                for (int k = 0; k < projectLines.Length; k++)
                 {
-                    MyArray[k] = "";
+                    projectLines[k] = "";
                 }
                 string MyRuMessageText = "The file of the project is not found";
                 string MyRuMessageCaption = "Mistake of loading of the project";
@@ -937,7 +933,7 @@ namespace MiveRio
                     FindDictionaryString(MyRuMessageCaption, _Lenguage),
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
-            return MyArray;
+            return projectLines;
         }
         /// <summary>
         /// Дополнение проекта графическими файлами
@@ -948,22 +944,21 @@ namespace MiveRio
         private void WriteBynaryProjectAdd(string fn, Image Img, int index)
         {
 
-            string str1 = "imageplan" + index.ToString();
-            string str2 = ImageToBase64(Img, ImageFormat.Jpeg);
+            string imageName = "imageplan" + index.ToString();
+            string imageText = ImageToBase64(Img, ImageFormat.Jpeg);
             FileStream fs1 = File.Open(fn, FileMode.Append, FileAccess.Write);
             BinaryWriter wrt1 = new BinaryWriter(fs1, Encoding.Unicode);
-            wrt1.Write(str1);
-            wrt1.Write(str2);
+            wrt1.Write(imageName);
+            wrt1.Write(imageText);
             wrt1.Close();
             fs1.Close();
         }
 
         private void WriteBynaryProjectEnd(string fn)
         {
-            string str1 = "EndProjectImage";
             FileStream fs1 = File.Open(fn, FileMode.Append, FileAccess.Write);
             BinaryWriter wrt1 = new BinaryWriter(fs1, Encoding.Unicode);
-            wrt1.Write(str1);
+            wrt1.Write("EndProjectImage");
             wrt1.Close();
             fs1.Close();
 
