@@ -369,17 +369,17 @@ namespace MiveRio
         {
             // Unlike ReloadPPKP, this splits on '.', ',' and space. Field 0 must be True for
             // anything to happen, and the only action is a delete.
-            string[] param1 = param.Split(new Char[] { '.', ',', ' ' });
+            string[] paramParts = param.Split(new Char[] { '.', ',', ' ' });
 
-            if (Convert.ToBoolean(param1[0]))
+            if (Convert.ToBoolean(paramParts[0]))
             {
-                int param2 = Convert.ToInt32(param1[1]);
+                int paramIndex = Convert.ToInt32(paramParts[1]);
                 int i;
                 for (i = 0; i < indextb.Length; i++)
                 {
                     if (indextb[i] < 0)
                         break;
-                    if (indextb[i] == param2)
+                    if (indextb[i] == paramIndex)
                         break;
                 }
                 DeleteTextBoxLabel(i);
@@ -667,33 +667,33 @@ namespace MiveRio
 
         #region МЕТОД_ПОИСКА_СВОБОДНОГО_НОМЕРА_В_ЦЕПОЧКЕ_ЭЛЕМЕНТОВ
         /// <summary>
-        /// Finds the smallest number from 0 up that is not yet in Array (negative entries are
+        /// Finds the smallest number from 0 up that is not yet in indexArray (negative entries are
         /// ignored) and writes it into the first negative slot. Example: {0, 2, -1, -1} gives 1 and
         /// becomes {0, 2, 1, -1}. When every number 0..Length-1 is taken, it returns -1 and writes
         /// nothing.
         /// </summary>
-        private int FindFreeNumber(int[] Array)
+        private int FindFreeNumber(int[] indexArray)
         {
             int FreeNumber = -1;
-            for (int k = 0; k < Array.Length; k++)
+            for (int k = 0; k < indexArray.Length; k++)
             {
                 int i;
-                for (i = 0; i < Array.Length; i++)
+                for (i = 0; i < indexArray.Length; i++)
                 {
-                    if (Array[i] >= 0)
-                        if (Array[i] == k)
+                    if (indexArray[i] >= 0)
+                        if (indexArray[i] == k)
                             break;
                 }
-                if (i == Array.Length)
+                if (i == indexArray.Length)
                     FreeNumber = k;
-                if (i == Array.Length)
+                if (i == indexArray.Length)
                     break;
             }
-            for (int k = 0; k < Array.Length; k++)
+            for (int k = 0; k < indexArray.Length; k++)
             {
-                if (Array[k] < 0)
+                if (indexArray[k] < 0)
                 {
-                    Array[k] = FreeNumber;
+                    indexArray[k] = FreeNumber;
                     break;
                 }
             }
@@ -739,7 +739,7 @@ namespace MiveRio
             if (DevelopMode == false)
             {
                 string MyCommand = "Close a window";
-                bool f = false;
+                bool formOpen = false;
                 // Any open view or journal window blocks entry, and its caption is named in the
                 // message.
                 foreach (Form fm in Application.OpenForms)
@@ -748,13 +748,13 @@ namespace MiveRio
                         || (fm.Name == "ViewTableObjectsForm") || (fm.Name == "ViewTableCodeForm") || (fm.Name == "ViewTableArchiveForm")
                         || (fm.Name == "ViewObject") || (fm.Name == "ViewPortsForm") || (fm.Name == "WindowJornalForm"))
                     {
-                        f = true;
+                        formOpen = true;
                         string s = FindDictionaryString(MyCommand, il);
                         MessageBox.Show(s + " '" + fm.Text + "'", s, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
                 }
-                if (f == false)
+                if (formOpen == false)
                 {
                     PasswordForm passwordForm = new PasswordForm(4, Dictionary);
                     passwordForm._il = il;

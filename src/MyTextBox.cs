@@ -160,8 +160,8 @@ namespace MiveRio
                         {
                             // Sends "True.<serial>", e.g. "True.7". The handler must be assigned
                             // before this runs, or the call throws NullReferenceException.
-                            string caseSwitch = (true).ToString() + "." + _SerialNum.ToString();
-                            CallBackMyDeleteTextBox.callbackEventHandlerDeleteTextBox(caseSwitch);
+                            string param = (true).ToString() + "." + _SerialNum.ToString();
+                            CallBackMyDeleteTextBox.callbackEventHandlerDeleteTextBox(param);
 
                             break;
                         }

@@ -253,13 +253,13 @@ namespace MiveRio
             for (int i = 0; i < ArrayObjectNumber.Length; i++)
             {
                 if (ArrayObjectNumber[i] == "") break;
-                int a = 0;
+                int number = 0;
                 try
                 {
-                    a = Convert.ToInt32(ArrayObjectNumber[i]);
+                    number = Convert.ToInt32(ArrayObjectNumber[i]);
                 }
                 catch{ }
-                if (a > max_number) max_number = a;
+                if (number > max_number) max_number = number;
             }
             max_number++;
             numberObject = max_number.ToString("D4");

@@ -152,8 +152,8 @@ namespace MiveRio
          /// </summary>
          public static void ArrayImagePPKP(Image[] masImagePPKP)
          {
-             int i = masImagePPKP.Length;
-             ImagePPKP = new Image[i];
+             int lenght = masImagePPKP.Length;
+             ImagePPKP = new Image[lenght];
              for (int j = 0; j < ImagePPKP.Length; j++)
              {
                  ImagePPKP[j] = masImagePPKP[j];
@@ -406,9 +406,9 @@ namespace MiveRio
                     // The callback receives "True|<sequence number>|<delete flag>". newWindowForm
                     // is still true on this path. _SequencelNumber identifies which marker was
                     // edited.
-                    string b = newWindowForm.ToString() + "|" + _SequencelNumber.ToString() + "|" + _DelPPKP.ToString();
+                    string param = newWindowForm.ToString() + "|" + _SequencelNumber.ToString() + "|" + _DelPPKP.ToString();
 
-                    CallBackMy.callbackEventHandlerPPKP(b);
+                    CallBackMy.callbackEventHandlerPPKP(param);
                 }
                 formPropert.Dispose();
 
