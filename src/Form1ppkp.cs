@@ -656,11 +656,11 @@ namespace MiveRio
             // Dot-separated mode and bounds, inset 8 px from the panel. Example: a panel at 0,0
             // sized 800x600 in design mode gives "False.False.0.0.792.592".
             string param = RuntimeMode.ToString() + "." + maxsize.ToString() + "." + ppkpXmin.ToString() + "." + ppkpYmin.ToString() + "." + ppkpXmax.ToString() + "." + ppkpYmax.ToString();
-            MyDelegate myMty = new MyDelegate(ppkp.MyMethod);
+            MyDelegate myMty = new MyDelegate(ppkp.SetDragLimits);
             // The same bounds string goes to both ppkp and MyTextBox through their static
             // handlers.
             myMty(param);
-            MyDelegateTextBox myText = new MyDelegateTextBox(MyTextBox.MyMethod);
+            MyDelegateTextBox myText = new MyDelegateTextBox(MyTextBox.SetDragLimits);
             myText(param);
         }
         #endregion

@@ -5,8 +5,8 @@ using System.Drawing;
 namespace MiveRio
 {
     /// <summary>
-    /// Text label on the site plan. Drag mode and drag bounds are static, so one MyMethod call
-    /// applies them to every label at once.
+    /// Text label on the site plan. Drag mode and drag bounds are static, so one SetDragLimits
+    /// call applies them to every label at once.
     /// </summary>
     class MyTextBox : System.Windows.Forms.TextBox
     {
@@ -28,7 +28,7 @@ namespace MiveRio
         private Point DownPoint;
         private bool IsDragMode;
 
-        public static void MyMethod(string arg)
+        public static void SetDragLimits(string arg)
         {
             // Expects at least six fields, split on '.', ',' or space. For example
             // "False,False,0,0,500,300" enables dragging with x in 0..500 and y in 0..300. Fewer

@@ -7,8 +7,8 @@ namespace MiveRio
 {
     /// <summary>
     /// Map marker drawn as a panel icon. The static tables and drag settings are shared by every
-    /// marker, so they are loaded once through the Array* methods and MyMethod before any marker is
-    /// clicked. Instance fields hold one site's settings.
+    /// marker, so they are loaded once through the Array* methods and SetDragLimits before any
+    /// marker is clicked. Instance fields hold one site's settings.
     /// </summary>
     class ppkp:System.Windows.Forms.Panel ,IDisposable
     {
@@ -166,7 +166,7 @@ namespace MiveRio
          /// yield an empty field and shift the later ones. Fewer fields, or a flag other than
          /// True/False, throws.
          /// </summary>
-         public static void MyMethod(string arg)
+         public static void SetDragLimits(string arg)
          {
              paramArray = arg.Split('.', ',',' ');
               // Dragging and the properties editor are enabled only when both flags are false.
