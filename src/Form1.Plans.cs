@@ -939,13 +939,13 @@ namespace MiveRio
                
                // A 10 px status dot is drawn at the left edge, and the text starts 10 px to the
                // right of the item's left edge.
-               Rectangle rc95 = new Rectangle(2, e.Bounds.Top + 2, 10, 10);
+               Rectangle dotRect = new Rectangle(2, e.Bounds.Top + 2, 10, 10);
                using (System.Drawing.SolidBrush dotBrush = new System.Drawing.SolidBrush(myColor))
-                   e.Graphics.FillEllipse(dotBrush, rc95);
+                   e.Graphics.FillEllipse(dotBrush, dotRect);
 
                
                Font font = new Font(myFontFamily, fontSiz, System.Drawing.FontStyle.Bold);
-               e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), font, myBrush, new RectangleF((float)e.Bounds.X + (float)rc95.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+               e.Graphics.DrawString(listBox1.Items[e.Index].ToString(), font, myBrush, new RectangleF((float)e.Bounds.X + (float)dotRect.Width, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
                font.Dispose();
 
                e.DrawFocusRectangle();
