@@ -584,7 +584,7 @@ namespace MiveRio
                         }
                     }
                     str[cnt] = "#end configuration";
-                    bool writeFile = true;
+                    bool bAppend = true;
                     DateTime dt = DateTime.Now;
                     // The file name without folder or extension becomes the backup name. For
                     // example, "C:\Data\AlarmType.dat" splits into "C", "Data", "AlarmType",
@@ -613,7 +613,7 @@ namespace MiveRio
                     }
                     // The append flag has no effect because any existing file was moved or deleted
                     // just above. Code page 1251, as ReadCodeContactID here and in Form1 reads it.
-                    using (StreamWriter sw = new StreamWriter(fn, writeFile, Encoding.GetEncoding(1251)))
+                    using (StreamWriter sw = new StreamWriter(fn, bAppend, Encoding.GetEncoding(1251)))
                     {
                         for (int i = 0; i < str.Length; i++)
                         {
